@@ -1,0 +1,35 @@
+using Ac.Mui;
+namespace AlbeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L
+{
+    /// <summary>
+    /// L-connection inner-corner, inner-sheathing tab. It uses the same stem as the V variant, but
+    /// with the L folder.
+    /// </summary>
+    public class LInnerCornerInnerTabProvider : MouseMoveChangeImageTabBase
+    {
+        /// <summary>
+        /// for serialization
+        /// </summary>
+        public LInnerCornerInnerTabProvider()
+        {
+            this.TAG = "PartConnectionSettingsWithSecondaryTab";
+            this.DisplayName = Localization.GetString("globalCaptionInnerInnerSheating");
+            this.BaseImagePath = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Inner-Corner-Inner-Sheating\\";
+            this.BaseImageName = "LConnectionTree_Tab2";
+            this.SetDefaultImages();
+        }
+
+        /// <summary>
+        /// Stored only. Nothing in this class reads the value.
+        /// </summary>
+        public bool IsModification { get; set; }
+
+        /// <summary>
+        /// Refresh Tab images. 
+        /// </summary>
+        /// <param name="settings">SheathingConfigurationVM</param>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+        }
+    }
+}

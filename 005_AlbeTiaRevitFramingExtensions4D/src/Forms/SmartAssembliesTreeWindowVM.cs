@@ -1,0 +1,475 @@
+using AlbeTia.CommonControls.UI.TreeConfiguration.Classes;
+using AlbeTia.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
+using AlbeTia.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
+using AlbeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
+using AlbeTia.Revit.FramingExtensions4D.Forms.SmartAssemblies.Priority;
+using AlbeTia.Wpf.Extensions.ObservableCollections;
+using Autodesk.Revit.DB;
+using Prism.Events;
+using System.ComponentModel;
+using System.Windows.Media;
+
+namespace AlbeTia.Revit.FramingExtensions4D.Forms
+{
+    /// <summary>
+    /// Plain data holder for a tree node. Its setters raise no change notifications, so bindings
+    /// only see the values present when they read them.
+    /// </summary>
+    public class TreeNodeInfoVM
+    {
+        private string _displayName;
+        private string _resourceImage;
+        private string _previewResourceImage;
+
+        public string PreviewResourceImage
+        {
+            get { return _previewResourceImage; }
+            set { _previewResourceImage = value; }
+        }
+
+        public bool IsVisible
+        {
+            get { return _isVisible; }
+            set { _isVisible = value; }
+        }
+        /// <summary>
+        /// New nodes start visible.
+        /// </summary>
+        bool _isVisible = true;
+
+        public string DisplayName
+        {
+            get { return _displayName; }
+            set { _displayName = value; }
+        }
+
+        public string ResourceImage
+        {
+            get { return _resourceImage; }
+            set { _resourceImage = value; }
+        }
+        public string TAG = "";
+
+        /// <summary>
+        /// The argument order is name, image, tag, then preview image, so the tag is third, not
+        /// last.
+        /// </summary>
+        public TreeNodeInfoVM(string name, string imageResource, string tag, string previewImageResource)
+        {
+            _displayName = name;
+            _resourceImage = imageResource;
+            _previewResourceImage = previewImageResource;
+            TAG = tag;
+        }
+    }
+
+    /// <summary>
+    /// Window model for the settings tree. The constructor builds the nodes and tabs and keeps each
+    /// tab's preview images in step with the settings it is given.
+    /// </summary>
+    public class SmartAssembliesTreeWindowVM : TreeWindowVM
+    {
+        public Document ProjectDocument { get; set; }
+        public SmartAssembliesSettingsVM SAS
+        {
+            get { return _sas; }
+            set { _sas = value; }
+        }
+        /// <summary>
+        /// The constructor replaces this default instance with the settings passed in.
+        /// </summary>
+        SmartAssembliesSettingsVM _sas = new SmartAssembliesSettingsVM();
+        public SmartAssembliesTreeWindowVM(SmartAssembliesSettingsVM sas,IEventAggregator eventAggregator=null):base(sas)
+        {
+                // This is null when no aggregator is supplied, and it is stored on the settings
+                // object rather than on this model.
+                sas._eventAggregator=eventAggregator;
+             _sas = sas;
+             // Any property change on the settings, their priorities, the split-on-equality
+             // options, each dimension priority or the note positioning options recomputes the
+             // images of every tab.
+             _sas.PropertyChanged+=SettingsChangeed;
+            // If the priorities list is absent, this subscription is skipped and construction
+            // continues.
+            try
+            {
+                _sas.MainElementPriorities.Priorities.ItemPropertyChanged+=SettingsChangeed;
+            }
+            catch { }
+             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed; 
+             // Only priorities present at this point are subscribed, so entries added to the list
+             // later do not trigger a refresh.
+             _sas.DimesnionPrioritys.Priority.ForEach(x =>x.PropertyChanged += SettingsChangeed);
+            _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed ;
+            TestInit();
+        }
+        /// <summary>
+        /// Builds four tree nodes: main element geometry with six tabs, smart dimensions,
+        /// dimensioning priority and notes, and note positioning. The refresh at the end needs
+        /// every node added first.
+        /// </summary>
+        void TestInit()
+        {
+            var com = new CommonDimensioningInViewTabProvider();
+            var dr = new DimensioningRulesTabProvider();
+            var nonS =new NonStandartCutsTabProvider();
+            var s = new StandartCutsTabProvider();
+            var op = new OpeningsTabProvider();
+            var sp = new MeSlitOnEqualityTabProvider();
+            var sm = new SmartDimensioningTabProvider();
+            var name ="Main Element Geometry";
+            var tabs = new ObservableCollectionEx<ITreeViewTabProvider>() {  com, dr, nonS, s, op, sp };
+            var tab = new TreeViewNodeProvider(name,tabs, "MainElementGeometry");
+            tab.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
+             
+            var name2 = "Smart Dimensions";
+            var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() { sm  };
+            var tab2 = new TreeViewNodeProvider(name2, tabs2, "SmartDimensions");
+            tab2.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
+
+             TreeNodes.Add(tab);
+             TreeNodes.Add(tab2);
+            var dp = new DimensionPriorityTabProvider();
+            var name3 = "Dimensioning Priority & Notes";
+            var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() { dp };
+            var tab3 = new TreeViewNodeProvider(name3, tabs3, "DimPriority");
+            tab3.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
+            TreeNodes.Add(tab3);
+            var np = new NotePositioningTabProvider();
+            var name4 = "Note Positioning";
+            var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() { np };
+            var tab4 = new TreeViewNodeProvider(name4, tabs4, "DimPriority");
+            tab4.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
+            TreeNodes.Add(tab4);
+            // This runs once, after all four nodes are in TreeNodes, so every tab starts with
+            // images that match the current settings. The handler ignores sender and arguments, so
+            // nulls are accepted.
+            SettingsChangeed(null, null);
+        }
+        public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+        {
+            try
+            {            foreach (var tree in TreeNodes)
+                foreach (var tab in tree.TabsProvider)
+                    try
+                    {
+                        // RefreshTabImages is looked up by name at run time. Any provider with a
+                        // public RefreshTabImages that takes one settings argument gets refreshed.
+                        // A provider without it is skipped silently. If the parameters change, the
+                        // call throws, and the catch keeps the remaining tabs refreshing.
+                        tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab, new[] { SAS });
+                    }
+                    catch { }
+            }
+            catch { }
+        }
+    }
+    /// <summary>
+    /// The side image follows the first priority marked as selected.
+    /// </summary>
+    public class DimensionPriorityTabProvider : TreeViewTabProviderBase
+    {
+
+        public DimensionPriorityTabProvider()
+        {
+            TAG = "DimensioningPriority";
+            this.DisplayName = "Dimensioning Priority and Notes";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\DimensionPrioritySide.png";
+            TabInnerImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\DimensioningPriority.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                var str = "DimensionPrioritySide";
+                // If this lookup fails, str keeps the base name, so the plain side image is still
+                // assigned below.
+                try
+                {
+                    // Only the first selected priority counts. With none selected, or with None,
+                    // Trimmers or either cut type, the plain DimensionPrioritySide.png is used.
+                    // HorizontalBlocking and HorizontalElement both give
+                    // DimensionPrioritySideHE.png.
+                    PriorityItemOnOff<DimensionableItemType> find = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
+                    if (find != null)
+                        switch (find.Item)
+                        {
+                            case DimensionableItemType.None:
+                                break;
+                            case DimensionableItemType.HorizontalBlocking:
+                            case DimensionableItemType.HorizontalElement:
+                                str += ("HE"); break;
+                            case DimensionableItemType.OutterOpenings:
+                                str += ("OO"); break;
+                            case DimensionableItemType.HalfHeights:
+                                str += ("HH"); break;
+                            case DimensionableItemType.Trimmers:
+                                break;
+                            case DimensionableItemType.StandartCuts:
+                                break;
+                            case DimensionableItemType.NonStandartCuts:
+                                break;
+                            case DimensionableItemType.TopDownPlate:
+                                str += ("TD"); break;
+                            case DimensionableItemType.PlateConnector:
+                                str += ("PC"); break;
+                            case DimensionableItemType.ServiceCut:
+                                str += ("SC"); break;
+                            case DimensionableItemType.NotchCut:
+                                str += ("NC"); break;
+                            case DimensionableItemType.RoundedBeamCut:
+                                str += ("RB"); break;
+                            case DimensionableItemType.WebStiffener:
+                                str += ("WS"); break;
+                            default:
+                                break;
+                        }
+                }
+                catch { }
+                TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\" + str + ".png";
+            }
+            catch { }
+        }
+    }
+    public class NotePositioningTabProvider : TreeViewTabProviderBase
+    {
+
+        public NotePositioningTabProvider()
+        {
+            TAG = "NotesPositioning";
+            this.DisplayName = "Note Positioning";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\NotePositioningSide.png";
+           }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                var str = "NotePositioning";
+                // Underline sides count only when underlines are on. Letters are appended in the
+                // fixed order T, B, L, R, then C for joined corners. For example, top and right
+                // underlines with joined corners give NotePositioningTRC.png. Every reachable
+                // combination needs an image with exactly that name.
+                if (settings.DimesnionPrioritys.NotePositioningSettings.PutNoteUnderlines)
+                {
+                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop)
+                        str += ("T");
+                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom)
+                        str += ("B");
+                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft)
+                        str += ("L");
+                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight)
+                        str += ("R");
+                }
+                if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
+                    str += ("C");
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+
+    public class OpeningsSettings
+    {
+        string CurrentNode = "Main";
+        string CurrentTab = "InView";
+        public OpeningsSettings()
+        {
+        }
+    }
+    public class CommonDimensioningInViewTabProvider : TreeViewTabProviderBase
+    {
+
+        public CommonDimensioningInViewTabProvider()
+        {
+            TAG = "CommonDimensioningInView";
+            this.DisplayName = "Common Dimensioning in View";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\CommonDimensioningSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                string str = "CommonDimensioning";
+
+                // Letters follow the fixed order F, S, B. Front and back give
+                // CommonDimensioningFB.png, and none gives CommonDimensioning.png.
+                if (settings.MainElementPriorities.Front())
+                    str += "F";
+                if (settings.MainElementPriorities.Side())
+                    str += "S";
+                if (settings.MainElementPriorities.Back())
+                    str += "B";
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class DimensioningRulesTabProvider : TreeViewTabProviderBase
+    {
+
+        public DimensioningRulesTabProvider()
+        {
+            TAG = "DimensioningRules";
+            this.DisplayName = "Dimensioning Rules";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\DimensioningRulesSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                var str = "DimensioningRules";
+                // The rule holds one value at a time, so at most one suffix is added. Other rules
+                // keep the plain DimensioningRules.png.
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                    str += "TL";
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
+                    str += "NS";
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class NonStandartCutsTabProvider : TreeViewTabProviderBase
+    {
+
+        public NonStandartCutsTabProvider()
+        {
+            TAG = "NonStandartCuts";
+            this.DisplayName = "NonStandardCuts";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\NonStandartCutsSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                string str = "NonStandartCuts";
+
+                // Rules other than these two add no suffix.
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                    str += ("TL");
+                else
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
+                    str += ("NS");
+                if (settings.JoinNonStandartCuts)
+                    str += ("J");
+
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class StandartCutsTabProvider : TreeViewTabProviderBase
+    {
+
+        public StandartCutsTabProvider()
+        {
+            TAG = "StandartCuts";
+            this.DisplayName = "StandardCuts";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\StandartCutsSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                string str = "StandartCuts";
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                    str += ("TL");
+                else
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
+                    str += ("NS");
+                // Joining all cuts takes precedence over joining standard cuts. With TopLeft and
+                // both flags set, the name is StandartCutsTLJALL.png.
+                if (settings.JoinStandartAndNonStandartCuts)
+                    str += ("JALL");
+                else
+                if (settings.JoinStandartCuts)
+                    str += ("J");
+
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class OpeningsTabProvider : TreeViewTabProviderBase
+    {
+
+        public OpeningsTabProvider()
+        {
+            TAG = "Openings";
+            this.DisplayName = "Openings";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\OpeningsSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                string str = "Openings";
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                    str += ("TL");
+                else
+                if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
+                    str += ("NS");
+                if (settings.JoinOpeningsInOneLine)
+                    str += ("J");
+                // The test is strictly greater than 4, so a value of exactly 4 gives DC. For
+                // example, TopLeft, joined, with a value of 5 gives OpeningsTLJDO.png.
+                if (settings.CutIsOpeningIfBiggerThen > 4)
+                    str += ("DO");
+                else str += ("DC");
+
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class MeSlitOnEqualityTabProvider : TreeViewTabProviderBase
+    {
+
+        public MeSlitOnEqualityTabProvider()
+        {
+            TAG = "MESlitOnEquality";
+            DisplayName = "Split Dimensions on Equality";
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\JointDimensionsSide.png";
+        }
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+            try
+            {
+                string str = "JointDimensions";
+                // This gives JointDimensionsJ.png when splitting is on and JointDimensions.png
+                // otherwise.
+                if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
+                    str += "J";
+                str += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+            }
+            catch { }
+        }
+    }
+    public class SmartDimensioningTabProvider : TreeViewTabProviderBase
+    {
+        public SmartDimensioningTabProvider()
+        {
+            TAG = "SmartDimensioningTabTemplate";
+            DisplayName = Ac.Mui.Localization.GetString("globalCaptionSmartDimensions");
+            TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\SmartDimensionsSide.png";
+            TabInnerImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tabs\\SmartDimensionsBottom.png";
+        }
+        /// <summary>
+        /// The refresh loop invokes this like the others. Doing nothing keeps the fixed images set
+        /// in the constructor.
+        /// </summary>
+        public void RefreshTabImages(SmartAssembliesSettingsVM settings)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,39 @@
+namespace AlbeTia.Revit.WallPlus
+{
+    using Ac.MenuBuilding;
+    using Ac.Mui.Constructors;
+    using Ac.RevitUtilities;
+    using AlbeTia.Revit.FramingDimensioning;
+    using AlbeTia.Revit.FramingDimensioning.CLT;
+    using AlbeTia.RevitClasses.AcFraming;
+    using AlbeTia.RevitClasses.Model;
+    using AlbeTia.RevitClasses.Selections;
+    using AlbeTia.Revit.Repository;
+    using Autodesk.Revit.Attributes;
+    using Autodesk.Revit.DB;
+    using Autodesk.Revit.UI;
+    using System;
+    using System.Windows.Forms;
+    using AlbeTia.RevitClasses.Text;
+    using Ac.Mui;
+
+    /// <summary>
+    /// Manual transaction mode means Revit opens no transaction here, so the shared workflow must
+    /// open its own before changing the model.
+    /// </summary>
+    [Transaction(TransactionMode.Manual)]
+    [Regeneration(RegenerationOption.Manual)]
+    public class cModifyStructuralFramings : IExternalCommand
+    {
+        public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
+        {
+            // The Action text is the key handed to Core, and the localized name labels the undo
+            // step users see.
+            Core core = new Core() { UiApp = commandData.Application, Action = "cModifyStructuralFramings", TransactionName = Localization.GetString("cModifyStructuralFramings") };
+            core.Start();
+            // Core.Result is returned unchanged, so Revit reports whatever outcome the workflow
+            // recorded.
+            return core.Result;
+        }
+    }
+}
