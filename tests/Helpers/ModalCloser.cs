@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace AlbeTia.Tests.Helpers
+{
+    /// <summary>
+    /// Runs code that opens modal windows and hands each window, once it is shown, to the test,
+    /// which answers it (sets a DialogResult, clicks a button, closes it) as a user would.
+    /// </summary>
+    public static class ModalCloser
+    {
+        /// <summary>Returns the captions of the windows that were shown, in order.</summary>
+        public static List<string> Run(Action action, Action<Form> onShown = null)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var captions = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!form.Visible || !seen.Add(form)) continue;
+                        captions.Add(form.Text);
+                        if (onShown != null) onShown(form); else form.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return captions;
+        }
+    }
+}
