@@ -1,20 +1,11 @@
 namespace AlbeTia.Revit.WallPlus
 {
-    using Ac.MenuBuilding;
-    using Ac.Mui.Constructors;
-    using Ac.RevitUtilities;
     using AlbeTia.Revit.FramingDimensioning;
-    using AlbeTia.Revit.FramingDimensioning.CLT;
-    using AlbeTia.RevitClasses.AcFraming;
-    using AlbeTia.RevitClasses.Model;
-    using AlbeTia.RevitClasses.Selections;
-    using AlbeTia.Revit.Repository;
     using Autodesk.Revit.Attributes;
     using Autodesk.Revit.DB;
     using Autodesk.Revit.UI;
     using System;
     using System.Windows.Forms;
-    using AlbeTia.RevitClasses.Text;
     using Ac.Mui;
 
     /// <summary>

@@ -1,14 +1,5 @@
 using Ac.Mui;
-using Ac.MenuBuilding;
-using Ac.Mui.Constructors;
-using Ac.RevitUtilities;
 using AlbeTia.Revit.FramingDimensioning;
-using AlbeTia.Revit.FramingDimensioning.CLT;
-using AlbeTia.RevitClasses.AcFraming;
-using AlbeTia.RevitClasses.Model;
-using AlbeTia.RevitClasses.Selections;
-using AlbeTia.RevitClasses.Text;
-using AlbeTia.Revit.Repository;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
