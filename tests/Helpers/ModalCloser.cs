@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
+// WinForms under Mono is not safe from several threads at once (GDI+ fails): windows are shown one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace AlbeTia.Tests.Helpers
 {
     /// <summary>
