@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using System.IO;
 using AlbeTia.Revit.Extentions.Common.Forms;
 using AlbeTia.Utilities;
+using AppDomainUtils = AlbeTia.Utilities.AppDomainUtils;
 using AlbeTia.Revit.UValue.ElementBrowserInh;
 using AlbeTia.Revit.UValue;
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using AlbeTia.Utilities;
+using AppDomainUtils = AlbeTia.Utilities.AppDomainUtils;
 using AlbeTia.Revit.UValue.GlobalParameters;
 using System.IO;
 using AlbeTia.Revit.UValue;
