@@ -130,17 +130,22 @@ namespace AlbeTia.Tests
         public void UpdateElements_EditedCellReachesElement_ReadOnlyParameterIsNot()
         {
             ElementBrowser browser = Init(null, ElementBrowser.FlagEditable, (long)BuiltInCategory.OST_Floors, (long)BuiltInCategory.OST_Windows);
-            DataTable table = browser.BidBrowser.DataTable;
-            Assert.True(table.Columns["Area"].ReadOnly);
-            table.Rows[1]["Comments"] = "edited";
-
-            Document document = uiApp.ActiveUIDocument.Document;
-            using (var transaction = new Transaction(document, "Modify"))
+            DataGridView grid = browser.BidBrowser.DataGridView;
+            using (var form = new Form())
             {
-                transaction.Start();
-                Assert.Equal(1, browser.UpdateElements());
-                Assert.False(browser.ElementInfoControler.SetParameterValue(elements[1], "Area", 1.0));
-                transaction.Commit();
+                form.Controls.Add(browser);
+                form.Show();
+                Assert.True(grid.Columns["Area"].ReadOnly);
+                Assert.False(grid.Columns["Comments"].ReadOnly);
+                grid.Rows[1].Cells["Comments"].Value = "edited";
+
+                using (var transaction = new Transaction(uiApp.ActiveUIDocument.Document, "Modify"))
+                {
+                    transaction.Start();
+                    Assert.Equal(1, browser.UpdateElements());
+                    Assert.False(browser.ElementInfoControler.SetParameterValue(elements[1], "Area", 1.0));
+                    transaction.Commit();
+                }
             }
 
             Assert.Equal("edited", elements[1].Element.LookupParameter("Comments").AsString());

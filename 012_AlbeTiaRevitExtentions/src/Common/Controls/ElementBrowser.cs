@@ -191,8 +191,22 @@ namespace AlbeTia.Revit.Extentions.Common.Controls
         /// </summary>
         public int UpdateElements()
         {
+            DataTable table = bidBrowser.DataTable;
+            if (table == null)
+            {
+                return 0;
+            }
+
+            // The grid's edit of the current row is ended first, so that its cells count as changed.
             bidBrowser.dataGridView.EndEdit();
-            return bidBrowser.DataTable == null ? 0 : ElementInfoControler.UpdateElements(bidBrowser.DataTable, ElementColumnName);
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.HasVersion(DataRowVersion.Proposed))
+                {
+                    row.EndEdit();
+                }
+            }
+            return ElementInfoControler.UpdateElements(table, ElementColumnName);
         }
 
         private void dataGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
