@@ -1,10 +1,12 @@
+using System;
 using System.IO;
 
 namespace AlbeTia.Revit.UValue
 {
     /// <summary>
     /// The installed U-value component. Its library (the materials data) ships in the "Library"
-    /// folder beside the assembly; without that folder the component counts as not installed.
+    /// folder beside the assembly (where it was loaded from, also when the host shadow-copies it);
+    /// without that folder the component counts as not installed.
     /// </summary>
     public static class CurrentComponent
     {
@@ -12,7 +14,7 @@ namespace AlbeTia.Revit.UValue
         {
             get
             {
-                string location = Path.Combine(Path.GetDirectoryName(typeof(CurrentComponent).Assembly.Location), "Library");
+                string location = Path.Combine(Path.GetDirectoryName(new Uri(typeof(CurrentComponent).Assembly.CodeBase).LocalPath), "Library");
                 return Directory.Exists(location) ? new InstalledComponent(location) : null;
             }
         }
