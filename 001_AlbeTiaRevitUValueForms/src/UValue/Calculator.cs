@@ -16,14 +16,14 @@ namespace AlbeTia.Revit.UValue.UValue
     public static class Calculator
     {
         /// <summary>Surface resistances of a wall, in m²·K/W.</summary>
-        public const double Rsi = 0.13;
-        public const double Rse = 0.04;
+        private const double Rsi = 0.13;
+        private const double Rse = 0.04;
 
         /// <summary>Revit holds lengths in feet.</summary>
-        public const double MetresPerFoot = 0.3048;
+        internal const double MetresPerFoot = 0.3048;
 
         /// <summary>The materials data in a library folder: one "material;conductivity" line each, after a header line.</summary>
-        public const string MaterialsFileName = "Materials.csv";
+        internal const string MaterialsFileName = "Materials.csv";
 
         /// <summary>
         /// Writes the U-value of each wall with layers to its U-value parameter, all in one
