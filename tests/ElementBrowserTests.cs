@@ -14,7 +14,8 @@ using Xunit;
 
 namespace AlbeTia.Tests
 {
-    public class ElementBrowserTests
+    [Collection("AppDomainData")]
+    public class ElementBrowserTests : TemporaryAppData
     {
         private const string ParametersFile = "browserTestsSelectedParameters.xml";
 
@@ -31,7 +32,6 @@ namespace AlbeTia.Tests
             uiApp.OpenAndActivateDocument(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Models", "browser.xml"));
             Document document = uiApp.ActiveUIDocument.Document;
             elements = new long[] { 11, 12, 21, 31 }.Select(id => new ElementInfoCS(document.GetElement(new ElementId(id)))).ToList();
-            ApplicationData.DeleteFile(ParametersFile);
         }
 
         private ElementBrowser Init(HashSet<ElementInfoCS> selected, short flag, params long[] excluded)

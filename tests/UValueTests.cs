@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using AlbeTia.ElementExtentions;
@@ -22,10 +23,8 @@ namespace AlbeTia.Tests
     /// (the stand-in licence agent refuses, so past the check is reached only this way).
     /// </summary>
     [Collection("AppDomainData")]
-    public class UValueTests : IDisposable
+    public class UValueTests : TemporaryAppData
     {
-        private readonly string appData = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly UIApplication uiApp = new UIApplication();
         private readonly Document document;
         private readonly List<Document> documents;
@@ -34,8 +33,6 @@ namespace AlbeTia.Tests
 
         public UValueTests()
         {
-            // Under Mono the roaming AppData folder, where the settings files go, is $XDG_CONFIG_HOME.
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
             uiApp.OpenAndActivateDocument(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Models", "uvalue.xml"));
             document = uiApp.ActiveUIDocument.Document;
             documents = new List<Document> { document };
@@ -43,17 +40,12 @@ namespace AlbeTia.Tests
             selected = new HashSet<ElementInfoCS>(walls.Take(1));
         }
 
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            if (Directory.Exists(appData)) Directory.Delete(appData, true);
-        }
-
         private double UValue(long id) => document.GetElement(new ElementId(id)).LookupParameter("UValue").AsDouble();
 
         /// <summary>Shows ModifyForm as cModifyUValue does; use works its browser, other windows go to onOther.</summary>
         private void ShowModifyForm(Action<ElementBrowser> use, Action<Form> onOther = null)
         {
+            Exception failure = null;
             using (var form = new ModifyForm(uiApp, documents, walls, selected))
             {
                 ModalCloser.Run(() => form.ShowDialog(uiApp, documents, walls, selected), shown =>
@@ -62,11 +54,13 @@ namespace AlbeTia.Tests
                     // Posted, so that a window the menu opens is answered by the next ticks.
                     form.BeginInvoke((Action)(() =>
                     {
-                        use(shown.Controls.Find("elementBrowser2", true).OfType<ElementBrowser>().Single());
-                        form.Close();
+                        try { use(shown.Controls.Find("elementBrowser2", true).OfType<ElementBrowser>().Single()); }
+                        catch (Exception e) { failure = e; }
+                        finally { form.Close(); }
                     }));
                 });
             }
+            if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         /// <summary>Selects the cells of the columns in the walls' rows and opens the grid menu, as a right click does.</summary>

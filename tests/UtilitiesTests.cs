@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using AlbeTia.Utilities.AppDomainUtils;
 using AlbeTia.Utilities.ColorUtilities;
+using AlbeTia.Tests.Helpers;
 using Xunit;
 
 namespace AlbeTia.Tests
@@ -14,23 +15,14 @@ namespace AlbeTia.Tests
 
     /// <summary>AppDomain data and the AppData folder are shared by the process, so these run one after another.</summary>
     [Collection("AppDomainData")]
-    public class UtilitiesTests : IDisposable
+    public class UtilitiesTests : TemporaryAppData
     {
         private static readonly string[] keys = { "ApplicationData_SubProductE74", "ApplicationData_SubProductE74CLT", "Utilities.Test.Number" };
-        private readonly string appData = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
 
-        public UtilitiesTests()
-        {
-            // Under Mono the roaming AppData folder is $XDG_CONFIG_HOME.
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
-        }
-
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (string key in keys) AppDomain.CurrentDomain.SetData(key, null);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            if (Directory.Exists(appData)) Directory.Delete(appData, true);
+            base.Dispose();
         }
 
         [Fact]

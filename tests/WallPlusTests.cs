@@ -17,25 +17,15 @@ namespace AlbeTia.Tests
 {
     /// <summary>The modify commands of 008 on tests/Models/wallplus.xml (wall 11 and a door are selected).</summary>
     [Collection("AppDomainData")]
-    public class WallPlusTests : IDisposable
+    public class WallPlusTests : TemporaryAppData
     {
-        private readonly string appData = Path.Combine(Path.GetTempPath(), "appdata-" + Guid.NewGuid().ToString("N"));
-        private readonly string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
         private readonly UIApplication uiApp = new UIApplication();
         private readonly Document document;
 
         public WallPlusTests()
         {
-            // Under Mono the roaming AppData folder, where the selected-parameters files go, is $XDG_CONFIG_HOME.
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appData);
             uiApp.OpenAndActivateDocument(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Models", "wallplus.xml"));
             document = uiApp.ActiveUIDocument.Document;
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-            if (Directory.Exists(appData)) Directory.Delete(appData, true);
         }
 
         private double StudSpacing(long id) => document.GetElement(new ElementId(id)).LookupParameter("Stud Spacing").AsDouble();
