@@ -25,11 +25,7 @@ namespace GongSolutions.Wpf.DragDrop
 
         public static void SetIsDragSource(UIElement target, bool value) => target.SetValue(IsDragSourceProperty, value);
 
-        public static bool GetIsDragSource(UIElement target) => (bool)target.GetValue(IsDragSourceProperty);
-
         public static void SetIsDropTarget(UIElement target, bool value) => target.SetValue(IsDropTargetProperty, value);
-
-        public static bool GetIsDropTarget(UIElement target) => (bool)target.GetValue(IsDropTargetProperty);
 
         private static void IsDragSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
