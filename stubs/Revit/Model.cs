@@ -10,21 +10,17 @@ using System.Xml.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public partial class ElementId : IEquatable<ElementId>, IComparable<ElementId>
+    public partial class ElementId : IEquatable<ElementId>
     {
         public static readonly ElementId InvalidElementId = new ElementId(-1L);
 
         public ElementId(long id) { Value = id; }
-        public ElementId(int id) { Value = id; }
-        public ElementId(BuiltInCategory category) { Value = (long)category; }
 
         public long Value { get; }
-        public int IntegerValue => (int)Value;
 
         public bool Equals(ElementId other) => !(other is null) && other.Value == Value;
         public override bool Equals(object obj) => Equals(obj as ElementId);
         public override int GetHashCode() => Value.GetHashCode();
-        public int CompareTo(ElementId other) => Value.CompareTo(other.Value);
         public override string ToString() => Value.ToString(CultureInfo.InvariantCulture);
         public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);
@@ -35,7 +31,6 @@ namespace Autodesk.Revit.DB
         internal Category(string name, long id) { Name = name; Id = new ElementId(id); }
         public string Name { get; }
         public ElementId Id { get; }
-        public BuiltInCategory BuiltInCategory => (BuiltInCategory)Id.Value;
 
         /// <summary>Revit's own name for each built-in category that a model file may name.</summary>
         internal static readonly Dictionary<BuiltInCategory, string> Names = new Dictionary<BuiltInCategory, string>
@@ -44,8 +39,6 @@ namespace Autodesk.Revit.DB
             { BuiltInCategory.OST_Windows, "Windows" },
             { BuiltInCategory.OST_Doors, "Doors" },
             { BuiltInCategory.OST_Floors, "Floors" },
-            { BuiltInCategory.OST_Roofs, "Roofs" },
-            { BuiltInCategory.OST_Materials, "Materials" },
             { BuiltInCategory.OST_StructConnections, "Structural Connections" },
             { BuiltInCategory.OST_StructuralFraming, "Structural Framing" },
         };
@@ -58,8 +51,6 @@ namespace Autodesk.Revit.DB
         OST_Windows = -2000014,
         OST_Doors = -2000023,
         OST_Floors = -2000032,
-        OST_Roofs = -2000035,
-        OST_Materials = -2000700,
         OST_StructConnections = -2001330,
         OST_StructuralFraming = -2001320,
     }
@@ -95,8 +86,6 @@ namespace Autodesk.Revit.DB
         public int AsInteger() => _value is int i ? i : 0;
         public string AsString() => StorageType == StorageType.String ? _value as string : null;
         public ElementId AsElementId() => _value as ElementId ?? ElementId.InvalidElementId;
-        public string AsValueString() => StorageType == StorageType.Double
-            ? AsDouble().ToString(CultureInfo.CurrentCulture) : _value?.ToString();
 
         public bool Set(double value) => StorageType == StorageType.Double && Assign(value);
         public bool Set(int value) => StorageType == StorageType.Integer && Assign(value);
@@ -199,13 +188,9 @@ namespace Autodesk.Revit.DB
         private string _name;
         internal readonly List<KeyValuePair<Parameter, object>> UndoLog = new List<KeyValuePair<Parameter, object>>();
 
-        public Transaction(Document document) { _document = document; }
         public Transaction(Document document, string name) { _document = document; _name = name; }
 
-        public TransactionStatus GetStatus() { return Status; }
         internal TransactionStatus Status { get; private set; }
-        public string GetName() => _name;
-        public void SetName(string name) => _name = name;
 
         public TransactionStatus Start()
         {
@@ -214,8 +199,6 @@ namespace Autodesk.Revit.DB
             _document.OpenTransaction = this;
             return Status = TransactionStatus.Started;
         }
-
-        public TransactionStatus Start(string name) { _name = name; return Start(); }
 
         public TransactionStatus Commit()
         {
@@ -257,8 +240,6 @@ namespace Autodesk.Revit.DB
         private readonly Dictionary<string, Category> _categories = new Dictionary<string, Category>();
 
         public string Title { get; internal set; }
-        public string PathName { get; internal set; }
-        public bool IsModifiable => OpenTransaction != null;
         internal Transaction OpenTransaction { get; set; }
 
         /// <summary>The names of the committed transactions, oldest first, as Revit's undo list shows them.</summary>
@@ -289,7 +270,7 @@ namespace Autodesk.Revit.DB
         internal static Document Load(string path)
         {
             XElement root = XDocument.Load(path).Root;
-            var document = new Document { PathName = path, Title = (string)root.Attribute("title") ?? System.IO.Path.GetFileNameWithoutExtension(path) };
+            var document = new Document { Title = (string)root.Attribute("title") ?? System.IO.Path.GetFileNameWithoutExtension(path) };
             foreach (XElement xml in root.Elements("element"))
             {
                 string className = (string)xml.Attribute("class") ?? nameof(Element);

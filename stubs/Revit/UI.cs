@@ -1,14 +1,13 @@
 // Stand-in for the Revit API (Autodesk.Revit.UI and Autodesk.Revit.Attributes): the host's side that
 // opens a model file and hands it to a command. Only the members that the add-ins call are here.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.Attributes
 {
-    public enum TransactionMode { Manual, ReadOnly }
+    public enum TransactionMode { Manual }
     public enum RegenerationOption { Manual }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -28,12 +27,8 @@ namespace Autodesk.Revit.Attributes
 
 namespace Autodesk.Revit.DB
 {
-    public partial class ElementSet : IEnumerable
+    public partial class ElementSet
     {
-        private readonly List<Element> _elements = new List<Element>();
-        public int Size => _elements.Count;
-        public void Insert(Element element) => _elements.Add(element);
-        public IEnumerator GetEnumerator() => _elements.GetEnumerator();
     }
 }
 
@@ -92,11 +87,5 @@ namespace Autodesk.Revit.UI.Selection
         internal Selection(Document document) { _document = document; }
 
         public ICollection<ElementId> GetElementIds() => _document.Selection.ToList();
-
-        public void SetElementIds(ICollection<ElementId> ids)
-        {
-            _document.Selection.Clear();
-            _document.Selection.AddRange(ids);
-        }
     }
 }

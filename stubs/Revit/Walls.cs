@@ -54,8 +54,8 @@ namespace Autodesk.Revit.DB
     public partial class CompoundStructureLayer
     {
         internal CompoundStructureLayer(double width, ElementId materialId) { Width = width; MaterialId = materialId; }
-        public double Width { get; set; }
-        public ElementId MaterialId { get; set; }
+        public double Width { get; }
+        public ElementId MaterialId { get; }
     }
 
     public partial class Material : Element
