@@ -37,10 +37,5 @@ namespace AlbeTia.ElementExtentions
         {
             return Element.Id.GetHashCode();
         }
-
-        public override string ToString()
-        {
-            return Element.Name;
-        }
     }
 }

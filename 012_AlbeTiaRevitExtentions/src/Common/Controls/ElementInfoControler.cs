@@ -19,10 +19,6 @@ namespace AlbeTia.Revit.Extentions.Common.Controls
         public const string FamilyColumnName = "Family";
         public const string TypeColumnName = "Type";
 
-        public ElementInfoControler()
-        {
-        }
-
         /// <summary>
         /// The parameters listed when the browser's selected-parameters file does not exist yet;
         /// the browser writes them to that file.

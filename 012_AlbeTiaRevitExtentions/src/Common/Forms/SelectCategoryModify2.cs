@@ -15,11 +15,8 @@ namespace AlbeTia.Revit.Extentions.Common.Forms
     /// </summary>
     public partial class SelectCategoryModify2 : Form
     {
-        protected UIApplication _uiApp;
-
         public SelectCategoryModify2(UIApplication uiApp)
         {
-            _uiApp = uiApp;
             InitializeComponent();
             Localization.SetControlsText(this);
         }
