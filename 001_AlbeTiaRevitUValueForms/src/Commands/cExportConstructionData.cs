@@ -1,5 +1,4 @@
 using AlbeTia.ElementExtentions;
-using AlbeTia.Licensing;
 using AlbeTia.Revit.UValue.Forms;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
@@ -18,26 +17,13 @@ namespace AlbeTia.Revit.UValue.Commands
     {
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            UIApplication uiApp = commandData.Application;
-            Result result = Result.Cancelled;
-
-            Licenses.LaunchProtectedTool(delegate
+            return cModifyUValue.Start(commandData.Application, delegate (List<Document> allDocuments, List<ElementInfoCS> elementInfos, HashSet<ElementInfoCS> selectedElements)
             {
-                Licenses.CheckForUValueLicense();
-
-                List<Document> allDocuments = new List<Document> { uiApp.ActiveUIDocument.Document };
-                List<ElementInfoCS> elementInfos = cModifyUValue.GetElements(uiApp);
-                HashSet<ElementInfoCS> selectedElements = cModifyUValue.GetSelectedElements(uiApp, elementInfos);
-
-                using (ExportDataForm exportDataForm = new ExportDataForm(uiApp))
+                using (ExportDataForm exportDataForm = new ExportDataForm(commandData.Application))
                 {
-                    if (exportDataForm.ShowDialog(allDocuments, elementInfos, selectedElements) == DialogResult.OK)
-                    {
-                        result = Result.Succeeded;
-                    }
+                    return exportDataForm.ShowDialog(allDocuments, elementInfos, selectedElements);
                 }
             });
-            return result;
         }
     }
 }

@@ -4,6 +4,7 @@ using AlbeTia.Revit.UValue.Forms;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,7 +20,22 @@ namespace AlbeTia.Revit.UValue.Commands
     {
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            UIApplication uiApp = commandData.Application;
+            return Start(commandData.Application, delegate (List<Document> allDocuments, List<ElementInfoCS> elementInfos, HashSet<ElementInfoCS> selectedElements)
+            {
+                using (ModifyForm modifyForm = new ModifyForm(commandData.Application, allDocuments, elementInfos, selectedElements))
+                {
+                    return modifyForm.ShowDialog(commandData.Application, allDocuments, elementInfos, selectedElements);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Once the U-value licence is checked, shows a form on the active document's elements, with
+        /// that document as the document list and the current selection as the selected elements.
+        /// Succeeded when the form ends with OK.
+        /// </summary>
+        internal static Result Start(UIApplication uiApp, Func<List<Document>, List<ElementInfoCS>, HashSet<ElementInfoCS>, DialogResult> showForm)
+        {
             Result result = Result.Cancelled;
 
             Licenses.LaunchProtectedTool(delegate
@@ -30,12 +46,9 @@ namespace AlbeTia.Revit.UValue.Commands
                 List<ElementInfoCS> elementInfos = GetElements(uiApp);
                 HashSet<ElementInfoCS> selectedElements = GetSelectedElements(uiApp, elementInfos);
 
-                using (ModifyForm modifyForm = new ModifyForm(uiApp, allDocuments, elementInfos, selectedElements))
+                if (showForm(allDocuments, elementInfos, selectedElements) == DialogResult.OK)
                 {
-                    if (modifyForm.ShowDialog(uiApp, allDocuments, elementInfos, selectedElements) == DialogResult.OK)
-                    {
-                        result = Result.Succeeded;
-                    }
+                    result = Result.Succeeded;
                 }
             });
             return result;
