@@ -137,7 +137,9 @@ namespace AlbeTia.Tests
                 form.Show();
                 Assert.True(grid.Columns["Area"].ReadOnly);
                 Assert.False(grid.Columns["Comments"].ReadOnly);
-                grid.Rows[1].Cells["Comments"].Value = "edited";
+                // The current row keeps its edit open; "Show all" must not drop it.
+                grid.Rows[0].Cells["Comments"].Value = "edited";
+                browser.BidBrowser.btGeneric1.PerformClick();
 
                 using (var transaction = new Transaction(uiApp.ActiveUIDocument.Document, "Modify"))
                 {
@@ -148,8 +150,8 @@ namespace AlbeTia.Tests
                 }
             }
 
-            Assert.Equal("edited", elements[1].Element.LookupParameter("Comments").AsString());
-            Assert.Equal("north", elements[0].Element.LookupParameter("Comments").AsString());
+            Assert.Equal("edited", elements[0].Element.LookupParameter("Comments").AsString());
+            Assert.Equal("south", elements[1].Element.LookupParameter("Comments").AsString());
             Assert.Equal(12.5, elements[1].Element.LookupParameter("Area").AsDouble());
         }
     }

@@ -86,8 +86,8 @@ namespace AlbeTia.Revit.Extentions.Common.Controls.BidBrowser
 
             foreach (DataRow row in _dataTable.Rows)
             {
-                // The filter column is not an edit of the row.
-                bool unchanged = row.RowState == DataRowState.Unchanged;
+                // The filter column is not an edit of the row; a row whose edit is still open (Proposed) is edited.
+                bool unchanged = row.RowState == DataRowState.Unchanged && !row.HasVersion(DataRowVersion.Proposed);
                 row[VisibleColumnName] = predicate == null || predicate(row);
                 if (unchanged)
                 {
