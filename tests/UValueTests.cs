@@ -93,6 +93,17 @@ namespace AlbeTia.Tests
         }
 
         [Fact]
+        public void Calculate_MaterialsDataLockedByAnotherProgram_ShowsTheErrorAndLeavesWall()
+        {
+            var captions = new List<string>();
+            using (File.Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Library", "Metric", "Materials.csv"), FileMode.Open, FileAccess.Read, FileShare.None))
+                ShowModifyForm(browser => Click(OpenMenu(browser, new[] { "UValue" }, 20), "commandCalculateUValue"), other => { captions.Add(other.Text); other.Close(); });
+
+            Assert.Equal(new[] { "AlbeTia U-Value" }, captions);
+            Assert.Equal(0, UValue(20));
+        }
+
+        [Fact]
         public void GridMenu_EnabledOnlyWhenSelectedCellsLieInUValueColumnAlone()
         {
             var enabled = new List<bool>();
@@ -126,6 +137,24 @@ namespace AlbeTia.Tests
             Assert.Equal(folder, new LoadSettingsForm().saveSettings.Path);
             Directory.Delete(folder, true);
             Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Library", "Metric"), new LoadSettingsForm().saveSettings.Path);
+        }
+
+        [Fact]
+        public void Configure_SettingsFileCannotBeWritten_WarnsThenOpensOnTheDefaultFolder()
+        {
+            Directory.CreateDirectory(AlbeTia.Utilities.AppDomainUtils.ApplicationData.GetFileName("MaterialsDataLoadConfiguration.xml", false));
+            string shownPath = null;
+            List<string> captions = ModalCloser.Run(() =>
+            {
+                using (var form = new LoadSettingsForm()) form.ShowDialog();
+            }, shown =>
+            {
+                if (shown is LoadSettingsForm) shownPath = shown.Controls.Find("textBoxDirectoryPath", true)[0].Text;
+                shown.Close();
+            });
+
+            Assert.Equal("AlbeTia U-Value", captions[0]);
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Library", "Metric"), shownPath);
         }
 
         [Fact]

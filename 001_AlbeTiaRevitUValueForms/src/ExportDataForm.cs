@@ -235,9 +235,10 @@ namespace AlbeTia.Revit.UValue.Forms
                     {
                         // FileMode.Create overwrites an existing file. FileShare.None keeps other
                         // processes out while it is written.
-                        Stream stream = (new FileStream(saveFile.FileName, FileMode.Create, FileAccess.Write, FileShare.None));
-                        dataSerializer.Serialize(stream, listState);
-                        stream.Close();
+                        using (Stream stream = (new FileStream(saveFile.FileName, FileMode.Create, FileAccess.Write, FileShare.None)))
+                        {
+                            dataSerializer.Serialize(stream, listState);
+                        }
 
                         // OK is set only after a successful write. Setting DialogResult closes the
                         // modal form.
@@ -260,10 +261,6 @@ namespace AlbeTia.Revit.UValue.Forms
                 }
                 
 
-            }
-            else
-            {
-                Location = new System.Drawing.Point(100, 100);
             }
         }
 
@@ -341,11 +338,11 @@ namespace AlbeTia.Revit.UValue.Forms
         }
 
         /// <summary>
-        /// The default close function of the form. It sets the dialog result to OK and closes the form .
+        /// The default close function of the form. It sets the dialog result to Cancel and closes the form .
         /// </summary>
         public void buttonClose_Click(object sender, System.EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
 

@@ -80,9 +80,8 @@ namespace AlbeTia.Revit.UValue.Forms
                 }
                 catch (Exception ex)
                 {
+                    // Only a warning: the form stays usable and opens on the default.
                     MessageBox.Show(ex.Message, CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    DialogResult = DialogResult.Cancel;
-                    Close();
                 }
             }
             #endregion
@@ -110,16 +109,17 @@ namespace AlbeTia.Revit.UValue.Forms
             FolderBrowserDialog showFolderDialog;
             try
             {
-                showFolderDialog = new FolderBrowserDialog();
-
-                // A new dialog starts with an empty SelectedPath, so the text box changes only
-                // when a folder was chosen. The dialog's own result is not read.
-                showFolderDialog.ShowDialog();
-
-                if (!string.IsNullOrEmpty(showFolderDialog.SelectedPath))
+                using (showFolderDialog = new FolderBrowserDialog())
                 {
-                    // procitaj i smesti
-                    textBoxDirectoryPath.Text = showFolderDialog.SelectedPath;
+                    // A new dialog starts with an empty SelectedPath, so the text box changes only
+                    // when a folder was chosen. The dialog's own result is not read.
+                    showFolderDialog.ShowDialog();
+
+                    if (!string.IsNullOrEmpty(showFolderDialog.SelectedPath))
+                    {
+                        // procitaj i smesti
+                        textBoxDirectoryPath.Text = showFolderDialog.SelectedPath;
+                    }
                 }
             }
             catch (Exception exp)

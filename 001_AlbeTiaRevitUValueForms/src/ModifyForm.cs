@@ -192,16 +192,16 @@ namespace AlbeTia.Revit.UValue.Forms
         {
             if (_selectedElementsInGrid != null && _selectedElementsInGrid.Count > 0)
             {
-                // If Configure throws, the exception is swallowed and the grid is not refreshed.
+                // If Configure throws, its message is shown and the grid is not refreshed.
                 try
                 {
                     Configurator.Configure(_selectedElementsInGrid, _document);
 
                     FilterData();
                 }
-                catch(Exception)
+                catch(Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -210,14 +210,15 @@ namespace AlbeTia.Revit.UValue.Forms
         {
             if (_selectedElementsInGrid != null && _selectedElementsInGrid.Count > 0)
             {
-                // If Calculate throws, the exception is swallowed and the grid is not refreshed.
+                // If Calculate throws, its message is shown and the grid is not refreshed.
                 try
                 {
                     Calculator.Calculate(_document, _selectedElementsInGrid);
                     FilterData();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, CurrentPackage.Package.DisplayName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
