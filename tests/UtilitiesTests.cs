@@ -52,6 +52,15 @@ namespace AlbeTia.Tests
         }
 
         [Fact]
+        public void ApplicationData_GetFileNameInFolder_FolderNotThereYet_GivesAPathTheFileCanBeWrittenTo()
+        {
+            string path = ApplicationData.GetFileNameInFolder("data.xml", Path.Combine(appData, "new"), ApplicationData.FileExistsAction.None);
+            File.WriteAllText(path, "x");
+
+            Assert.True(Directory.Exists(Path.Combine(appData, "new")));
+        }
+
+        [Fact]
         public void ConfigAppDomain_IsWoodFramingClt_ReadsOnlyTheMainSubProductKey()
         {
             ConfigAppDomain.SetValue("ApplicationData_SubProductE74", "OAK");
@@ -93,9 +102,9 @@ namespace AlbeTia.Tests
             ColorRGB red = ColorRGB.FromHSLA(0, 1, 0.5, 1);
             Assert.Equal(new byte[] { 255, 0, 0, 255 }, new[] { red.R, red.G, red.B, red.A });
 
-            // A hue of 1 falls in no sextant and stays grey; an alpha above 1 is clamped.
-            ColorRGB grey = ColorRGB.FromHSLA(1, 1, 0.5, 2);
-            Assert.Equal(new byte[] { 128, 128, 128, 255 }, new[] { grey.R, grey.G, grey.B, grey.A });
+            // A hue of 1 is the full circle, red again; an alpha above 1 is clamped.
+            ColorRGB fullCircle = ColorRGB.FromHSLA(1, 1, 0.5, 2);
+            Assert.Equal(new byte[] { 255, 0, 0, 255 }, new[] { fullCircle.R, fullCircle.G, fullCircle.B, fullCircle.A });
         }
 
         [Fact]

@@ -270,18 +270,18 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(strFolder))
             {
-                // The folders are built from the segments of FileName rather than from Folder, so
-                // the last segment of FileName also becomes a directory.
+                // Folder is created first, then each subfolder of FileName; its last segment, the
+                // file's own name, is not made a directory.
                 String[] myArray = FileName.Split('\\');
 
                 String StrAppPathFolder = Folder;
                 for (Int32 i = 0; i <= myArray.Length - 1; i++)
                 {
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
                     }
+                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
                 }
             }
 
@@ -706,11 +706,11 @@ namespace AlbeTia.Utilities.AppDomainUtils
             try
             {
                 String strFullPathOld = GetFileName(pathOld, false);
-                // Passing true deletes any file already at the target, so that File.Copy does not
-                // fail on an existing name.
-                String strFullPathNew = GetFileName(pathNew, true);
+                // A file already at the target is overwritten by the copy, so it is kept when the
+                // copy fails.
+                String strFullPathNew = GetFileName(pathNew, false);
 
-                File.Copy(strFullPathOld, strFullPathNew);
+                File.Copy(strFullPathOld, strFullPathNew, true);
                 File.Delete(strFullPathOld);
             }
             catch (Exception)

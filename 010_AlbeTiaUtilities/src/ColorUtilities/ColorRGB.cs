@@ -112,8 +112,8 @@ namespace AlbeTia.Utilities.ColorUtilities
                 // 0.
                 double m = L + L - v;
                 double sv = (v - m) / v;
-                // Hue is scaled to six sextants of 60 degrees each; H of 1 gives sextant 6, which
-                // no case matches, so the colour stays grey at L.
+                // Hue is scaled to six sextants of 60 degrees each; H of 1 gives sextant 6, the
+                // same hue as sextant 0.
                 H *= 6.0;
                 int sextant = (int)H;
                 // fract is how far into the sextant the hue lies, and it moves the middle channel
@@ -124,7 +124,7 @@ namespace AlbeTia.Utilities.ColorUtilities
                 double mid2 = v - vsf;
                 switch (sextant)
                 {
-                    case 0: r = v; g = mid1; b = m; break;
+                    case 0: case 6: r = v; g = mid1; b = m; break;
                     case 1: r = mid2; g = v; b = m; break;
                     case 2: r = m; g = v; b = mid1; break;
                     case 3: r = m; g = mid2; b = v; break;
