@@ -85,9 +85,9 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
                 // object rather than on this model.
                 sas._eventAggregator=eventAggregator;
              _sas = sas;
-             // Any property change on the settings, their priorities, the split-on-equality
-             // options, each dimension priority or the note positioning options recomputes the
-             // images of every tab.
+             // Any property change on the settings, their priorities, the main element's
+             // visibility, the split-on-equality options, each dimension priority or the note
+             // positioning options recomputes the images of every tab.
              _sas.PropertyChanged+=SettingsChangeed;
             // If the priorities list is absent, this subscription is skipped and construction
             // continues.
@@ -97,7 +97,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
             }
             catch { }
              _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+             _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
              _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed; 
              // Only priorities present at this point are subscribed, so entries added to the list
              // later do not trigger a refresh.

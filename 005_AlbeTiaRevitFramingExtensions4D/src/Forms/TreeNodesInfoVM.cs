@@ -69,10 +69,10 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         }
 
         /// <summary>
-        /// The last argument here is a full pack URI, not a short key like the other nodes use, so
-        /// prefixing it in GetFloorInfo/GetRoofInfo gives "Floor"/"Roof" followed by the URI.
+        /// The window preview shares the openings' key, which GetFloorInfo/GetRoofInfo prefix with
+        /// "Floor"/"Roof".
         /// </summary>
-        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png","WindowFraming","pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png","WindowFraming","OpeningFrame");
 
         public TreeNodeInfoVM WindowFraming
         {
@@ -305,11 +305,8 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
 
                 _nogging2.ResourceImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 _nogging2.TAG = "Nogging";
+                _nogging2.PreviewResourceImage = "Bridging";
             }
-            // This line sits outside the steel branch, so it runs for every material. On a floor
-            // or roof host, GetFloorInfo/GetRoofInfo prefixed this preview with "Floor"/"Roof";
-            // this line puts it back to plain "Bridging".
-            _nogging2.PreviewResourceImage = "Bridging";
 
             // This step must stay after the steel branch. For non-wall hosts it replaces the steel
             // "Bridging.png" icons with host-specific ones, so a steel floor still shows the floor

@@ -65,6 +65,9 @@ namespace AlbeTia.Revit.FramingExtensions4D.Classes.WorkShop
             }
             catch
             {
+                if (addErrorsToLog)
+                    AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.Error, (object)view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), (object)(viewNamePrefix + name)));
+                return false;
             }
             return true;
         }

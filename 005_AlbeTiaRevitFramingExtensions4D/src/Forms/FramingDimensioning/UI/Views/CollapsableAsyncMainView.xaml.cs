@@ -55,9 +55,10 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 		/// </summary>
 		public CollapsableAsyncMainView(AsyncMainViewModel viewModel, string title = null)
 		{
-			_title = title;
 			Preloader.Load();
 			InitializeComponent();			
+			// Without a title argument, expanding restores the markup title.
+			_title = title ?? Title;
 			DataContext = viewModel;
 			SizeChanged += OnWindowSizeChanged;
 			SourceInitialized += OnSourceInitialized;
