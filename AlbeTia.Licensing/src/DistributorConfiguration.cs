@@ -7,7 +7,7 @@ namespace AlbeTia.Licensing
     /// <summary>
     /// Maps a file shaped like configuration/appSettings/add with key and value attributes.
     /// </summary>
-    [System.Xml.Serialization.XmlRoot("configuration")]
+    [XmlRoot("configuration")]
     public class DistributorConfiguration
     {
         [XmlElement("appSettings")]
@@ -15,15 +15,15 @@ namespace AlbeTia.Licensing
     }
     public class AppSettings
     {
-        [System.Xml.Serialization.XmlElement("add")]
+        [XmlElement("add")]
         public List<AddElement> Adds { get; set; }
     }
     public class AddElement
     {
-        [System.Xml.Serialization.XmlAttribute("key")]
+        [XmlAttribute("key")]
         public string Key { get; set; }
 
-        [System.Xml.Serialization.XmlAttribute("value")]
+        [XmlAttribute("value")]
         public string Value { get; set; }
     }
     public static class LicencingValidation
