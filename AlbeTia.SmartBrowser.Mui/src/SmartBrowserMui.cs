@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Ac.Mui;
 
-#pragma warning disable IDE0130:Prostor názvů neodpovídá struktuře složek
+#pragma warning disable IDE0130 // Prostor názvů neodpovídá struktuře složek
 
 namespace AlbeTia.SmartBrowser.Mui;
 
