@@ -21,33 +21,30 @@ namespace AlbeTia.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string str1 = name;
-                        string str2 = str1;
+                        string candidateName = name;
+                        string nameStem = name;
                         // Trailing digits are stripped so retries become "Level 3", "Level 4"
                         // instead of "Level 23", "Level 24".
-                        while (str2.Length > 0 && char.IsDigit(str2[str2.Length - 1]))
-                            str2 = str2.Substring(0, str2.Length - 1);
-                        int num;
+                        while (nameStem.Length > 0 && char.IsDigit(nameStem[nameStem.Length - 1]))
+                            nameStem = nameStem.Substring(0, nameStem.Length - 1);
                         // Fifty attempts at most; if none sticks, the loop ends quietly and the
                         // mismatch check below decides.
                         for (int index = 1; index <= 50; ++index)
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + str1);
-                                if (view.GetViewName() == viewNamePrefix + str1)
+                                view.SetViewName(viewNamePrefix + candidateName);
+                                if (view.GetViewName() == viewNamePrefix + candidateName)
                                     break;
-                                if (str2.Length > 0 && str2[str2.Length - 1] != ' ')
-                                    str2 += " ";
-                                num = index;
-                                str1 = str2 + num.ToString();
+                                if (nameStem.Length > 0 && nameStem[nameStem.Length - 1] != ' ')
+                                    nameStem += " ";
+                                candidateName = nameStem + index.ToString();
                             }
                             catch
                             {
-                                num = index;
                                 // After a throw the retry uses the untrimmed name, so "Plan"
                                 // becomes "Plan1", without the space.
-                                str1 = name + num.ToString();
+                                candidateName = name + index.ToString();
                             }
                         }
                     }
@@ -58,7 +55,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Classes.WorkShop
                     if (view.GetViewName() != viewNamePrefix + name)
                     {
                         if (addErrorsToLog)
-                            AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.Error, (object)view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), (object)(viewNamePrefix + name)));
+                            AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.Error, (object)view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
                         return false;
                     }
                 }
@@ -66,7 +63,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Classes.WorkShop
             catch
             {
                 if (addErrorsToLog)
-                    AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.Error, (object)view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), (object)(viewNamePrefix + name)));
+                    AssemblyErrorLoger.Log(WorkshopDrawings.Assembly.Log.ReportItemType.Error, (object)view, string.Format(SmartAssembliesML.GetString(SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
                 return false;
             }
             return true;
