@@ -103,14 +103,14 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
              // later do not trigger a refresh.
              _sas.DimesnionPrioritys.Priority.ForEach(x =>x.PropertyChanged += SettingsChangeed);
             _sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged += SettingsChangeed ;
-            TestInit();
+            InitTreeNodes();
         }
         /// <summary>
         /// Builds four tree nodes: main element geometry with six tabs, smart dimensions,
         /// dimensioning priority and notes, and note positioning. The refresh at the end needs
         /// every node added first.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             var com = new CommonDimensioningInViewTabProvider();
             var dr = new DimensioningRulesTabProvider();
@@ -121,28 +121,28 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
             var sm = new SmartDimensioningTabProvider();
             var name ="Main Element Geometry";
             var tabs = new ObservableCollectionEx<ITreeViewTabProvider>() {  com, dr, nonS, s, op, sp };
-            var tab = new TreeViewNodeProvider(name,tabs, "MainElementGeometry");
-            tab.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
+            var mainGeometryNode = new TreeViewNodeProvider(name,tabs, "MainElementGeometry");
+            mainGeometryNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
              
             var name2 = "Smart Dimensions";
             var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() { sm  };
-            var tab2 = new TreeViewNodeProvider(name2, tabs2, "SmartDimensions");
-            tab2.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
+            var smartDimensionsNode = new TreeViewNodeProvider(name2, tabs2, "SmartDimensions");
+            smartDimensionsNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
-             TreeNodes.Add(tab);
-             TreeNodes.Add(tab2);
+             TreeNodes.Add(mainGeometryNode);
+             TreeNodes.Add(smartDimensionsNode);
             var dp = new DimensionPriorityTabProvider();
             var name3 = "Dimensioning Priority & Notes";
             var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() { dp };
-            var tab3 = new TreeViewNodeProvider(name3, tabs3, "DimPriority");
-            tab3.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
-            TreeNodes.Add(tab3);
+            var dimensionPriorityNode = new TreeViewNodeProvider(name3, tabs3, "DimPriority");
+            dimensionPriorityNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
+            TreeNodes.Add(dimensionPriorityNode);
             var np = new NotePositioningTabProvider();
             var name4 = "Note Positioning";
             var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() { np };
-            var tab4 = new TreeViewNodeProvider(name4, tabs4, "DimPriority");
-            tab4.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
-            TreeNodes.Add(tab4);
+            var notePositioningNode = new TreeViewNodeProvider(name4, tabs4, "DimPriority");
+            notePositioningNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
+            TreeNodes.Add(notePositioningNode);
             // This runs once, after all four nodes are in TreeNodes, so every tab starts with
             // images that match the current settings. The handler ignores sender and arguments, so
             // nulls are accepted.
