@@ -183,28 +183,28 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                var str = "DimensionPrioritySide";
-                // If this lookup fails, str keeps the base name, so the plain side image is still
-                // assigned below.
+                var imageName = "DimensionPrioritySide";
+                // If this lookup fails, imageName keeps the base name, so the plain side image is
+                // still assigned below.
                 try
                 {
                     // Only the first selected priority counts. With none selected, or with None,
                     // Trimmers or either cut type, the plain DimensionPrioritySide.png is used.
                     // HorizontalBlocking and HorizontalElement both give
                     // DimensionPrioritySideHE.png.
-                    PriorityItemOnOff<DimensionableItemType> find = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
-                    if (find != null)
-                        switch (find.Item)
+                    PriorityItemOnOff<DimensionableItemType> selectedPriority = settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected == true);
+                    if (selectedPriority != null)
+                        switch (selectedPriority.Item)
                         {
                             case DimensionableItemType.None:
                                 break;
                             case DimensionableItemType.HorizontalBlocking:
                             case DimensionableItemType.HorizontalElement:
-                                str += ("HE"); break;
+                                imageName += ("HE"); break;
                             case DimensionableItemType.OutterOpenings:
-                                str += ("OO"); break;
+                                imageName += ("OO"); break;
                             case DimensionableItemType.HalfHeights:
-                                str += ("HH"); break;
+                                imageName += ("HH"); break;
                             case DimensionableItemType.Trimmers:
                                 break;
                             case DimensionableItemType.StandartCuts:
@@ -212,23 +212,23 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
                             case DimensionableItemType.NonStandartCuts:
                                 break;
                             case DimensionableItemType.TopDownPlate:
-                                str += ("TD"); break;
+                                imageName += ("TD"); break;
                             case DimensionableItemType.PlateConnector:
-                                str += ("PC"); break;
+                                imageName += ("PC"); break;
                             case DimensionableItemType.ServiceCut:
-                                str += ("SC"); break;
+                                imageName += ("SC"); break;
                             case DimensionableItemType.NotchCut:
-                                str += ("NC"); break;
+                                imageName += ("NC"); break;
                             case DimensionableItemType.RoundedBeamCut:
-                                str += ("RB"); break;
+                                imageName += ("RB"); break;
                             case DimensionableItemType.WebStiffener:
-                                str += ("WS"); break;
+                                imageName += ("WS"); break;
                             default:
                                 break;
                         }
                 }
                 catch { }
-                TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\" + str + ".png";
+                TabOutterImage = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\" + imageName + ".png";
             }
             catch { }
         }
@@ -246,7 +246,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                var str = "NotePositioning";
+                var imageName = "NotePositioning";
                 // Underline sides count only when underlines are on. Letters are appended in the
                 // fixed order T, B, L, R, then C for joined corners. For example, top and right
                 // underlines with joined corners give NotePositioningTRC.png. Every reachable
@@ -254,18 +254,18 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
                 if (settings.DimesnionPrioritys.NotePositioningSettings.PutNoteUnderlines)
                 {
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop)
-                        str += ("T");
+                        imageName += ("T");
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom)
-                        str += ("B");
+                        imageName += ("B");
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft)
-                        str += ("L");
+                        imageName += ("L");
                     if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight)
-                        str += ("R");
+                        imageName += ("R");
                 }
                 if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
-                    str += ("C");
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                    imageName += ("C");
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -292,18 +292,18 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string str = "CommonDimensioning";
+                string imageName = "CommonDimensioning";
 
                 // Letters follow the fixed order F, S, B. Front and back give
                 // CommonDimensioningFB.png, and none gives CommonDimensioning.png.
                 if (settings.MainElementPriorities.Front())
-                    str += "F";
+                    imageName += "F";
                 if (settings.MainElementPriorities.Side())
-                    str += "S";
+                    imageName += "S";
                 if (settings.MainElementPriorities.Back())
-                    str += "B";
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                    imageName += "B";
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -321,15 +321,15 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                var str = "DimensioningRules";
+                var imageName = "DimensioningRules";
                 // The rule holds one value at a time, so at most one suffix is added. Other rules
                 // keep the plain DimensioningRules.png.
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
-                    str += "TL";
+                    imageName += "TL";
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
-                    str += "NS";
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                    imageName += "NS";
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -347,19 +347,19 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string str = "NonStandartCuts";
+                string imageName = "NonStandartCuts";
 
                 // Rules other than these two add no suffix.
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
-                    str += ("TL");
+                    imageName += ("TL");
                 else
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
-                    str += ("NS");
+                    imageName += ("NS");
                 if (settings.JoinNonStandartCuts)
-                    str += ("J");
+                    imageName += ("J");
 
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -377,22 +377,22 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string str = "StandartCuts";
+                string imageName = "StandartCuts";
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
-                    str += ("TL");
+                    imageName += ("TL");
                 else
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
-                    str += ("NS");
+                    imageName += ("NS");
                 // Joining all cuts takes precedence over joining standard cuts. With TopLeft and
                 // both flags set, the name is StandartCutsTLJALL.png.
                 if (settings.JoinStandartAndNonStandartCuts)
-                    str += ("JALL");
+                    imageName += ("JALL");
                 else
                 if (settings.JoinStandartCuts)
-                    str += ("J");
+                    imageName += ("J");
 
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -410,22 +410,22 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string str = "Openings";
+                string imageName = "Openings";
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
-                    str += ("TL");
+                    imageName += ("TL");
                 else
                 if (settings.PositioningRule == Revit.FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TotalMeasurementsAndStandartCuts)
-                    str += ("NS");
+                    imageName += ("NS");
                 if (settings.JoinOpeningsInOneLine)
-                    str += ("J");
+                    imageName += ("J");
                 // The test is strictly greater than 4, so a value of exactly 4 gives DC. For
                 // example, TopLeft, joined, with a value of 5 gives OpeningsTLJDO.png.
                 if (settings.CutIsOpeningIfBiggerThen > 4)
-                    str += ("DO");
-                else str += ("DC");
+                    imageName += ("DO");
+                else imageName += ("DC");
 
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
@@ -443,13 +443,13 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         {
             try
             {
-                string str = "JointDimensions";
+                string imageName = "JointDimensions";
                 // This gives JointDimensionsJ.png when splitting is on and JointDimensions.png
                 // otherwise.
                 if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality)
-                    str += "J";
-                str += (".png");
-                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + str;
+                    imageName += "J";
+                imageName += (".png");
+                TabInnerImage = "..\\Resources\\Images\\SM\\Tabs\\" + imageName;
             }
             catch { }
         }
