@@ -1288,16 +1288,16 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
                                             }
                                         }
 
-                                        if (p is DoubleTabOpeningRuleParameterProviderBase)
+                                        if (p is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                         {
                                             try
                                             {
-                                                foreach (var dtorpb in (p as DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
+                                                foreach (var ruleParameter in doubleTabProvider.RuleParameters)
                                                 {
                                                     // Only rule parameters whose value is a provider
                                                     // collection are walked. Any other value type is
                                                     // skipped.
-                                                    var nestedProviders = dtorpb.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
+                                                    var nestedProviders = ruleParameter.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
                                                     if (nestedProviders != null)
                                                         foreach (var nested in nestedProviders)
                                                         {
