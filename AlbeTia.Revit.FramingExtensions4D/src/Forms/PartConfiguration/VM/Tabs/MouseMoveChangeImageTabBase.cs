@@ -179,24 +179,24 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     // Only UiGroupCaption parameters change the pictures. Any other object, or
                     // null, leaves the current pictures as they are.
-                    UiGroupCaption c = param as UiGroupCaption;
+                    UiGroupCaption caption = param as UiGroupCaption;
 
-                    if (c != null)
+                    if (caption != null)
                     {
                         // A caption without its own picture reverts that view to the default, so a
                         // previously hovered picture never sticks.
-                        if (!string.IsNullOrWhiteSpace(c.DisplayImage))
+                        if (!string.IsNullOrWhiteSpace(caption.DisplayImage))
                         {
-                            this.SetPrimaryImage(c.DisplayImage);
+                            this.SetPrimaryImage(caption.DisplayImage);
                         }
                         else
                         {
                             this.SetPrimaryImage("");
                         }
 
-                        if (!string.IsNullOrWhiteSpace(c.DisplayImageSecondary))
+                        if (!string.IsNullOrWhiteSpace(caption.DisplayImageSecondary))
                         {
-                            this.SetSecondaryImage(c.DisplayImageSecondary);
+                            this.SetSecondaryImage(caption.DisplayImageSecondary);
                         }
                         else
                         {
