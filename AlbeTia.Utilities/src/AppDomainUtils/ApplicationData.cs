@@ -53,9 +53,9 @@ namespace AlbeTia.Utilities.AppDomainUtils
             // the normal key.
             strSubProductE74 = ConfigAppDomain.GetValue("ApplicationData_SubProductE74_HACK", strSubProductE74);
 
-            String str1 = Path.Combine(strProductE74, strSubProductE74);
+            String relativeFolder = Path.Combine(strProductE74, strSubProductE74);
 
-            return Path.Combine(strApplicationData, str1);
+            return Path.Combine(strApplicationData, relativeFolder);
         }
 
         /// <summary>
@@ -141,28 +141,28 @@ namespace AlbeTia.Utilities.AppDomainUtils
             }
             strSubProductE74 = ConfigAppDomain.GetValue("ApplicationData_SubProductE74_HACK", strSubProductE74);
 
-            String str1 = Path.Combine(strProductE74, strSubProductE74);
+            String relativeFolder = Path.Combine(strProductE74, strSubProductE74);
 
-            String strFullPath = Path.Combine(str1, FileName);
+            String strFullPath = Path.Combine(relativeFolder, FileName);
 
             // FileName may hold subfolders such as "a\b.xml", so the directory part is split off
             // and merged into the folder that is created.
             String strFileName = Path.GetFileName(strFullPath);
-            str1 = Path.GetDirectoryName(strFullPath); // refresh str1
+            relativeFolder = Path.GetDirectoryName(strFullPath);
 
 
-            String strFolder = Path.Combine(strApplicationData, str1);
+            String strFolder = Path.Combine(strApplicationData, relativeFolder);
 
             if (!Directory.Exists(strFolder))
             {
                 // Each segment is created in turn, starting from %AppData%; this relies on the
                 // product and sub-product names using backslash separators.
-                String[] myArray = str1.Split('\\');
+                String[] pathParts = relativeFolder.Split('\\');
 
                 String StrAppPathFolder = strApplicationData;
-                foreach (String str in myArray)
+                foreach (String pathPart in pathParts)
                 {
-                    StrAppPathFolder = Path.Combine(StrAppPathFolder, str);
+                    StrAppPathFolder = Path.Combine(StrAppPathFolder, pathPart);
 
                     if (!Directory.Exists(StrAppPathFolder))
                     {
@@ -240,12 +240,12 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(strFolder))
             {
-                String[] myArray = Folder.Split('\\');
+                String[] pathParts = Folder.Split('\\');
 
                 String StrAppPathFolder = strApplicationData;
-                for (Int32 i = 0; i <= myArray.Length - 1; i++)
+                for (Int32 i = 0; i <= pathParts.Length - 1; i++)
                 {
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
+                    StrAppPathFolder = StrAppPathFolder + "\\" + pathParts[i];
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
@@ -272,16 +272,16 @@ namespace AlbeTia.Utilities.AppDomainUtils
             {
                 // Folder is created first, then each subfolder of FileName; its last segment, the
                 // file's own name, is not made a directory.
-                String[] myArray = FileName.Split('\\');
+                String[] pathParts = FileName.Split('\\');
 
                 String StrAppPathFolder = Folder;
-                for (Int32 i = 0; i <= myArray.Length - 1; i++)
+                for (Int32 i = 0; i <= pathParts.Length - 1; i++)
                 {
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
                     }
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
+                    StrAppPathFolder = StrAppPathFolder + "\\" + pathParts[i];
                 }
             }
 
@@ -354,12 +354,12 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(strFolder))
             {
-                String[] myArray = FolderName.Split('\\');
+                String[] pathParts = FolderName.Split('\\');
 
                 String StrAppPathFolder = Folder;
-                for (Int32 i = 0; i <= myArray.Length - 1; i++)
+                for (Int32 i = 0; i <= pathParts.Length - 1; i++)
                 {
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
+                    StrAppPathFolder = StrAppPathFolder + "\\" + pathParts[i];
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
@@ -385,12 +385,12 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(strFolder))
             {
-                String[] myArray = strProductE74.Split('\\');
+                String[] pathParts = strProductE74.Split('\\');
 
                 String StrAppPathFolder = strApplicationData;
-                for (Int32 i = 0; i <= myArray.Length - 1; i++)
+                for (Int32 i = 0; i <= pathParts.Length - 1; i++)
                 {
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
+                    StrAppPathFolder = StrAppPathFolder + "\\" + pathParts[i];
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
@@ -463,12 +463,12 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             if (!Directory.Exists(strFolderPath))
             {
-                String[] myArray = strFolder.Split('\\');
+                String[] pathParts = strFolder.Split('\\');
 
                 String StrAppPathFolder = strApplicationData;
-                for (Int32 i = 0; i <= myArray.Length - 1; i++)
+                for (Int32 i = 0; i <= pathParts.Length - 1; i++)
                 {
-                    StrAppPathFolder = StrAppPathFolder + "\\" + myArray[i];
+                    StrAppPathFolder = StrAppPathFolder + "\\" + pathParts[i];
                     if (!Directory.Exists(StrAppPathFolder))
                     {
                         Directory.CreateDirectory(StrAppPathFolder);
