@@ -86,9 +86,8 @@ namespace AlbeTia.Utilities.AppDomainUtils
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
-            string subFolder = toolName;
 
-            String tool4Revit = Path.Combine(strProductE74, subFolder);
+            String tool4Revit = Path.Combine(strProductE74, toolName);
             string path = Path.Combine(strApplicationData, tool4Revit);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
             {
