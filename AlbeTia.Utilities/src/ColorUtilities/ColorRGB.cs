@@ -151,7 +151,7 @@ namespace AlbeTia.Utilities.ColorUtilities
         {
             // GetHue returns degrees from 0 to 360, and dividing by 360 puts it in the same 0 to 1
             // range that FromHSLA expects.
-            get { return (float)((System.Drawing.Color)this).GetHue() / 360.0f; }
+            get { return ((System.Drawing.Color)this).GetHue() / 360.0f; }
         }
         /// <summary>
         /// Saturation
