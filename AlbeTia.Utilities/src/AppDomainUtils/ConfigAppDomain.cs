@@ -16,7 +16,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -32,7 +32,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -50,7 +50,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("AlbeTia.Domain.LibraryPath", "").ToString();
+                return GetValue("AlbeTia.Domain.LibraryPath", "");
             }
             catch
             {
@@ -62,7 +62,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -170,7 +170,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         }
         public static String GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(String value)
@@ -180,12 +180,12 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static String GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.ActiveFunction", "");
         }
 
         public static String GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(String displayVersion)
@@ -195,7 +195,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static String GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(String programDataForlder)
@@ -205,7 +205,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static String GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE74.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE74.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
