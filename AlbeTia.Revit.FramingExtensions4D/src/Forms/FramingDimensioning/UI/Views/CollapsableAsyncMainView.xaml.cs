@@ -69,15 +69,14 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 		/// </summary>
 		private void OnSourceInitialized(object sender, EventArgs e)
 		{
-			var hwndSource = new WindowInteropHelper(this).Handle;
-			SetWindowSharpCorners(hwndSource);
+			var hwnd = new WindowInteropHelper(this).Handle;
+			SetWindowSharpCorners(hwnd);
 		}
 		private void SetWindowSharpCorners(IntPtr hwnd)
 		{
-			int attr = DWMWA_WINDOW_CORNER_PREFERENCE;
 			var windowCornerPreference = DwmWindowCornerPreference.DWMWCP_DONOTROUND;
 
-			DwmSetWindowAttribute(hwnd, attr, ref windowCornerPreference, sizeof(int));
+			DwmSetWindowAttribute(hwnd, DWMWA_WINDOW_CORNER_PREFERENCE, ref windowCornerPreference, sizeof(int));
 		}
 		private void OnCloseClick(object sender, RoutedEventArgs e)
 		{
