@@ -8,14 +8,13 @@ namespace AlbeTia.Revit.Extentions.Forms {
     /// </summary>
     public class CantReplaceWarningSwallower : IFailuresPreprocessor {
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor) {
-            var list = failuresAccessor.GetFailureMessages();
-            failuresAccessor.GetTransactionName();
+            var failureMessages = failuresAccessor.GetFailureMessages();
 
-            foreach (FailureMessageAccessor failureMessageAccessor in list) {
-                var failures = failuresAccessor.GetAttemptedResolutionTypes(failureMessageAccessor);
+            foreach (FailureMessageAccessor failureMessageAccessor in failureMessages) {
+                var attemptedResolutions = failuresAccessor.GetAttemptedResolutionTypes(failureMessageAccessor);
                 // Three or more attempted resolution types on one message means retries are not
                 // settling it, so the user is told and the change undone.
-                if (failures.Count >= 3) {
+                if (attemptedResolutions.Count >= 3) {
                     TaskDialog.Show("Error", "Cannot resolve failures - transaction will be rolled back.");
                     return FailureProcessingResult.ProceedWithRollBack;
                 }
