@@ -30,7 +30,6 @@ namespace AlbeTia.Revit.Extentions.Common.Controls.RoomData.HellperClasses {
                         // interior, so this is the innermost material.
                         while (iEnum.MoveNext()) {
                             CompoundStructureLayer lyr = iEnum.Current as CompoundStructureLayer;
-                            ElementId eId = ElementIdWrapper.Create(id);
                             Element oElement = oWall.Document.GetElement(lyr.MaterialId.IntOrLong());
                             if (oElement is Material) {
                                 oMaterial = oElement as Material;
@@ -58,7 +57,6 @@ namespace AlbeTia.Revit.Extentions.Common.Controls.RoomData.HellperClasses {
                         IEnumerator iEnum = lyrs.GetEnumerator();
                         while (iEnum.MoveNext()) {
                             CompoundStructureLayer lyr = iEnum.Current as CompoundStructureLayer;
-                            ElementId eId = ElementIdWrapper.Create(id);
                             Element oElement = oWall.Document.GetElement(lyr.MaterialId.IntOrLong());
                             if (oElement is Material) {
                                 oMaterial = oElement as Material;
