@@ -1,6 +1,5 @@
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
-using static AlbeTia.Revit.Extentions.GravityPoint.Rebar.NoSolidRebarMassBase;
 
 namespace AlbeTia.Revit.Extentions.GravityPoint.Rebar;
 
