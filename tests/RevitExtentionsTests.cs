@@ -7,7 +7,7 @@ namespace AlbeTia.Tests
     public class RevitExtentionsTests
     {
         private static FailureProcessingResult Preprocess(params FailureMessageAccessor[] messages) =>
-            new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("Replace type", messages));
+            new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(messages));
 
         private static readonly FailureDefinitionId otherFailure = new FailureDefinitionId(System.Guid.NewGuid());
 

@@ -53,17 +53,14 @@ namespace Autodesk.Revit.DB
     /// <summary>The failures of the transaction being finished, as Revit hands them to a preprocessor.</summary>
     public partial class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly List<FailureMessageAccessor> _messages;
 
-        public FailuresAccessor(string transactionName, IEnumerable<FailureMessageAccessor> messages)
+        public FailuresAccessor(IEnumerable<FailureMessageAccessor> messages)
         {
-            _transactionName = transactionName;
             _messages = messages.ToList();
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.ToList();
-        public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failure) => failure.AttemptedResolutions.ToList();
     }
 }
