@@ -95,7 +95,7 @@ namespace AlbeTia.Revit.UValue.Forms
             // 
             this.elementBrowser2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.elementBrowser2.Location = new System.Drawing.Point(12, 12);
-            this.elementBrowser2.bidBrowser.tableLayoutPanel4.Controls.Add((System.Windows.Forms.Control)tableLayoutPanel1, 4, 0);
+            this.elementBrowser2.bidBrowser.tableLayoutPanel4.Controls.Add(this.tableLayoutPanel1, 4, 0);
             this.elementBrowser2.Margin = new System.Windows.Forms.Padding(0);
             this.elementBrowser2.Name = "elementBrowser2";
             this.elementBrowser2.Size = new System.Drawing.Size(868, 419);

@@ -78,7 +78,7 @@ namespace AlbeTia.Revit.UValue.Forms
 
             // Init returns false when there is nothing to list. The dialog is then not shown and
             // Cancel is returned.
-            if (this.elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, (AlbeTia.Revit.Extentions.Common.Forms.SelectCategoryModify2)cat, (AlbeTia.Revit.Extentions.Common.Controls.ElementInfoControler)ec, false, true, false) == false)
+            if (this.elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, cat, ec, false, true, false) == false)
             {
                 // No data to show
                 return DialogResult.Cancel;
@@ -362,7 +362,7 @@ namespace AlbeTia.Revit.UValue.Forms
         private void SetColors()
         {
             // Skips colouring when no model types were loaded or the grid has no rows.
-            if (_modelElements != null && _modelElements.Count > 0 && this != null && (object)this.elementBrowser2 != null && (object)this.elementBrowser2.bidBrowser != null && this.elementBrowser2.bidBrowser.dataGridView != null && this.elementBrowser2.bidBrowser.dataGridView.Rows.Count > 0)
+            if (_modelElements != null && _modelElements.Count > 0 && this.elementBrowser2 != null && this.elementBrowser2.bidBrowser != null && this.elementBrowser2.bidBrowser.dataGridView != null && this.elementBrowser2.bidBrowser.dataGridView.Rows.Count > 0)
             {
                 // It is necessary to process all except groped columns
                 foreach (DataGridViewRow dataGridViewRow in this.elementBrowser2.bidBrowser.DataGridView.Rows)
