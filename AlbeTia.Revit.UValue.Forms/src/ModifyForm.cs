@@ -66,10 +66,10 @@ namespace AlbeTia.Revit.UValue.Forms
             _uidoc = new UIDocument(_document);
         }
 
-        public DialogResult ShowDialog(UIApplication uiApp, List<Autodesk.Revit.DB.Document> allDocuments, List<AlbeTia.ElementExtentions.ElementInfoCS> elements, HashSet<AlbeTia.ElementExtentions.ElementInfoCS> selectedElements)
+        public DialogResult ShowDialog(UIApplication uiApp, List<Document> allDocuments, List<ElementInfoCS> elements, HashSet<ElementInfoCS> selectedElements)
         {
             // Windows and doors are left out of the category choice.
-            List<long> excludedCategories = new List<long>(new long[] { (long)Autodesk.Revit.DB.BuiltInCategory.OST_Windows, (long)Autodesk.Revit.DB.BuiltInCategory.OST_Doors });
+            List<long> excludedCategories = new List<long>(new long[] { (long)BuiltInCategory.OST_Windows, (long)BuiltInCategory.OST_Doors });
 
             SelectCategoryInh cat = new SelectCategoryInh(uiApp);
             cat.ExcludeCategories = excludedCategories;
