@@ -75,13 +75,13 @@ namespace AlbeTia.Revit.UValue.Forms
             System.Collections.Generic.List<ElementInfoCS> elements, System.Collections.Generic.HashSet<ElementInfoCS> selectedElements)
         {
             // Export overload: any category is accepted, and the browser gets no modify callback.
-            SelectCategoryForExport selectCategoryModify = new SelectCategoryForExport(uiApp);
+            SelectCategoryForExport selectCategory = new SelectCategoryForExport(uiApp);
 
             UValueElementInfoControler elementInfoControler = new UValueElementInfoControler();
 
             // If Init fails, the form is never shown and the caller gets Cancel.
             if (!elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements,
-                    selectCategoryModify, elementInfoControler, false, true,false))
+                    selectCategory, elementInfoControler, false, true,false))
             {
                 return DialogResult.Cancel;
             }
@@ -116,10 +116,10 @@ namespace AlbeTia.Revit.UValue.Forms
         {
             // Modify overload: the category choice is limited by SelectCategoryInhWall, and flag
             // and callbackFill go to the browser.
-            SelectCategoryInhWall elementKind = new SelectCategoryInhWall(uiApp);
+            SelectCategoryInhWall selectCategory = new SelectCategoryInhWall(uiApp);
 
             UValueElementInfoControler elementInfoControler = new UValueElementInfoControler();
-            if (!elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, elementKind,
+            if (!elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, selectCategory,
                 elementInfoControler, flag, callbackFill))
             {
                 return DialogResult.Cancel;
@@ -205,7 +205,7 @@ namespace AlbeTia.Revit.UValue.Forms
 
             if (saveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                System.Collections.Generic.List<Element> element = new System.Collections.Generic.List<Element>();
+                System.Collections.Generic.List<Element> elements = new System.Collections.Generic.List<Element>();
 
                 //Selected Data
 
@@ -217,19 +217,19 @@ namespace AlbeTia.Revit.UValue.Forms
                     {
                         // Each checked row must carry its ElementInfoCS in the hidden
                         // "AGAElementHid" column.
-                        ElementInfoCS temp = this.elementBrowser2.BidBrowser.DataTable.Rows[i]["AGAElementHid"] as ElementInfoCS;
-                        element.Add(temp.Element);
+                        ElementInfoCS elementInfo = this.elementBrowser2.BidBrowser.DataTable.Rows[i]["AGAElementHid"] as ElementInfoCS;
+                        elements.Add(elementInfo.Element);
                     }
                 }
 
                 try
                 {
-                    gbXML listState = new gbXML();
+                    gbXML exportData = new gbXML();
                     // Construction data is read from the active document only, even though the
                     // browser can list elements from every document in allDocuments.
-                    listState.list = AlbeTia.Revit.UValue.UValue.Utils.GetConstructionData(element, _uiApp.ActiveUIDocument.Document);
+                    exportData.list = AlbeTia.Revit.UValue.UValue.Utils.GetConstructionData(elements, _uiApp.ActiveUIDocument.Document);
 
-                    XmlSerializer dataSerializer = new XmlSerializer(listState.GetType());
+                    XmlSerializer dataSerializer = new XmlSerializer(exportData.GetType());
 
                     try
                     {
@@ -237,7 +237,7 @@ namespace AlbeTia.Revit.UValue.Forms
                         // processes out while it is written.
                         using (Stream stream = (new FileStream(saveFile.FileName, FileMode.Create, FileAccess.Write, FileShare.None)))
                         {
-                            dataSerializer.Serialize(stream, listState);
+                            dataSerializer.Serialize(stream, exportData);
                         }
 
                         // OK is set only after a successful write. Setting DialogResult closes the
@@ -280,7 +280,7 @@ namespace AlbeTia.Revit.UValue.Forms
                     if (elementBrowser2.bidBrowser.dataGridView.Columns.Contains("AGAElementHid"))
                     {
 
-                        bool flag = false;
+                        bool isElementInCurrentModel = false;
                         // A row counts as present in the model only when category, family and type
                         // all match case-insensitively and all three are non-empty. For example,
                         // "Walls"/"Basic Wall"/"Generic" matches "walls"/"basic wall"/"GENERIC".
@@ -299,13 +299,13 @@ namespace AlbeTia.Revit.UValue.Forms
                                         eInfo.Family.ToLower().Equals(_modelElements[i].familyName.ToLower()) &&
                                         eInfo.Type.ToLower().Equals(_modelElements[i].familyType.ToLower()))
                                     {
-                                        flag = true;
+                                        isElementInCurrentModel = true;
                                     }
                                 }
                             }
                         }
 
-                        if (flag)
+                        if (isElementInCurrentModel)
                         {
                             foreach (DataGridViewCell c in dr.Cells)
                             {
