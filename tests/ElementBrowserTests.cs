@@ -96,7 +96,8 @@ namespace AlbeTia.Tests
             var selected = new HashSet<ElementInfoCS> { new ElementInfoCS(elements[1].Element) };
             ElementBrowser browser = Init(selected, ElementBrowser.FlagShowSelectedColumn, (long)BuiltInCategory.OST_Floors, (long)BuiltInCategory.OST_Windows);
 
-            // 001 reads the table by its GlobalParameters.Selected_ColumnName, which is this English text.
+            // AlbeTia.Revit.UValue.Forms reads the table by its GlobalParameters.Selected_ColumnName,
+            // which is this English text.
             Assert.Equal("Selected", browser.SelectedColumnName);
             Assert.Equal(new[] { "False", "True" }, Column(browser.BidBrowser.DataTable, browser.SelectedColumnName));
         }

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace AlbeTia.Tests
 {
-    /// <summary>The modify commands of 008 on tests/Models/wallplus.xml (wall 11 and a door are selected).</summary>
+    /// <summary>The modify commands of AlbeTia.Revit.WallPlus on tests/Models/wallplus.xml (wall 11 and a door are selected).</summary>
     [Collection("AppDomainData")]
     public class WallPlusTests : TemporaryAppData
     {

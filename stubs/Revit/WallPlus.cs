@@ -1,5 +1,5 @@
-// Stand-in for the Revit API (Autodesk.Revit.DB): what the modify commands of 008 call beyond the
-// core, collecting the elements of one category.
+// Stand-in for the Revit API (Autodesk.Revit.DB): what the modify commands of AlbeTia.Revit.WallPlus
+// call beyond the core, collecting the elements of one category.
 using System.Linq;
 
 namespace Autodesk.Revit.DB
