@@ -151,8 +151,8 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
         {
             try
-            {            foreach (var tree in TreeNodes)
-                foreach (var tab in tree.TabsProvider)
+            {            foreach (var node in TreeNodes)
+                foreach (var tab in node.TabsProvider)
                     try
                     {
                         // RefreshTabImages is looked up by name at run time. Any provider with a
