@@ -119,28 +119,24 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
             var op = new OpeningsTabProvider();
             var sp = new MeSlitOnEqualityTabProvider();
             var sm = new SmartDimensioningTabProvider();
-            var name ="Main Element Geometry";
             var tabs = new ObservableCollectionEx<ITreeViewTabProvider>() {  com, dr, nonS, s, op, sp };
-            var mainGeometryNode = new TreeViewNodeProvider(name,tabs, "MainElementGeometry");
+            var mainGeometryNode = new TreeViewNodeProvider("Main Element Geometry",tabs, "MainElementGeometry");
             mainGeometryNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
              
-            var name2 = "Smart Dimensions";
             var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() { sm  };
-            var smartDimensionsNode = new TreeViewNodeProvider(name2, tabs2, "SmartDimensions");
+            var smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", tabs2, "SmartDimensions");
             smartDimensionsNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
              TreeNodes.Add(mainGeometryNode);
              TreeNodes.Add(smartDimensionsNode);
             var dp = new DimensionPriorityTabProvider();
-            var name3 = "Dimensioning Priority & Notes";
             var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() { dp };
-            var dimensionPriorityNode = new TreeViewNodeProvider(name3, tabs3, "DimPriority");
+            var dimensionPriorityNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", tabs3, "DimPriority");
             dimensionPriorityNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
             TreeNodes.Add(dimensionPriorityNode);
             var np = new NotePositioningTabProvider();
-            var name4 = "Note Positioning";
             var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() { np };
-            var notePositioningNode = new TreeViewNodeProvider(name4, tabs4, "DimPriority");
+            var notePositioningNode = new TreeViewNodeProvider("Note Positioning", tabs4, "DimPriority");
             notePositioningNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             TreeNodes.Add(notePositioningNode);
             // This runs once, after all four nodes are in TreeNodes, so every tab starts with
