@@ -112,31 +112,31 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms
         /// </summary>
         void InitTreeNodes()
         {
-            var com = new CommonDimensioningInViewTabProvider();
-            var dr = new DimensioningRulesTabProvider();
-            var nonS =new NonStandartCutsTabProvider();
-            var s = new StandartCutsTabProvider();
-            var op = new OpeningsTabProvider();
-            var sp = new MeSlitOnEqualityTabProvider();
-            var sm = new SmartDimensioningTabProvider();
-            var tabs = new ObservableCollectionEx<ITreeViewTabProvider>() {  com, dr, nonS, s, op, sp };
-            var mainGeometryNode = new TreeViewNodeProvider("Main Element Geometry",tabs, "MainElementGeometry");
+            var commonDimensioningTab = new CommonDimensioningInViewTabProvider();
+            var dimensioningRulesTab = new DimensioningRulesTabProvider();
+            var nonStandartCutsTab =new NonStandartCutsTabProvider();
+            var standartCutsTab = new StandartCutsTabProvider();
+            var openingsTab = new OpeningsTabProvider();
+            var splitOnEqualityTab = new MeSlitOnEqualityTabProvider();
+            var smartDimensioningTab = new SmartDimensioningTabProvider();
+            var mainGeometryTabs = new ObservableCollectionEx<ITreeViewTabProvider>() {  commonDimensioningTab, dimensioningRulesTab, nonStandartCutsTab, standartCutsTab, openingsTab, splitOnEqualityTab };
+            var mainGeometryNode = new TreeViewNodeProvider("Main Element Geometry",mainGeometryTabs, "MainElementGeometry");
             mainGeometryNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
              
-            var tabs2 = new ObservableCollectionEx<ITreeViewTabProvider>() { sm  };
-            var smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", tabs2, "SmartDimensions");
+            var smartDimensionsTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { smartDimensioningTab  };
+            var smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", smartDimensionsTabs, "SmartDimensions");
             smartDimensionsNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
              TreeNodes.Add(mainGeometryNode);
              TreeNodes.Add(smartDimensionsNode);
-            var dp = new DimensionPriorityTabProvider();
-            var tabs3 = new ObservableCollectionEx<ITreeViewTabProvider>() { dp };
-            var dimensionPriorityNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", tabs3, "DimPriority");
+            var dimensionPriorityTab = new DimensionPriorityTabProvider();
+            var dimensionPriorityTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { dimensionPriorityTab };
+            var dimensionPriorityNode = new TreeViewNodeProvider("Dimensioning Priority & Notes", dimensionPriorityTabs, "DimPriority");
             dimensionPriorityNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\DimensioningPriority.png";
             TreeNodes.Add(dimensionPriorityNode);
-            var np = new NotePositioningTabProvider();
-            var tabs4 = new ObservableCollectionEx<ITreeViewTabProvider>() { np };
-            var notePositioningNode = new TreeViewNodeProvider("Note Positioning", tabs4, "DimPriority");
+            var notePositioningTab = new NotePositioningTabProvider();
+            var notePositioningTabs = new ObservableCollectionEx<ITreeViewTabProvider>() { notePositioningTab };
+            var notePositioningNode = new TreeViewNodeProvider("Note Positioning", notePositioningTabs, "DimPriority");
             notePositioningNode.ImageResourceName = "pack://application:,,,/AlbeTia.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             TreeNodes.Add(notePositioningNode);
             // This runs once, after all four nodes are in TreeNodes, so every tab starts with
