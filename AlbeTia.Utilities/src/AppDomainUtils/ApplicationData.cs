@@ -265,9 +265,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetFileNameInFolder(String FileName, String Folder, ApplicationData.FileExistsAction fileExistsAction)
         {
 
-            String strFolder = Folder;
-
-            if (!Directory.Exists(strFolder))
+            if (!Directory.Exists(Folder))
             {
                 // Folder is created first, then each subfolder of FileName; its last segment, the
                 // file's own name, is not made a directory.
@@ -284,7 +282,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
                 }
             }
 
-            String path = strFolder + @"\" + FileName;
+            String path = Folder + @"\" + FileName;
 
             if (File.Exists(path))
             {
@@ -307,7 +305,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
                                 do
                                 {
                                     String newFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                    path = Path.Combine(strFolder, newFileName);
+                                    path = Path.Combine(Folder, newFileName);
                                     Index++;
                                 }
                                 while (File.Exists(path));
@@ -322,7 +320,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
                             do
                             {
                                 String newFileName = Path.GetFileNameWithoutExtension(FileName) + Index.ToString() + Path.GetExtension(FileName);
-                                path = Path.Combine(strFolder, newFileName);
+                                path = Path.Combine(Folder, newFileName);
                                 Index++;
                             }
                             while (File.Exists(path));
