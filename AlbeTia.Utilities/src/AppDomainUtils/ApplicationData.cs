@@ -87,8 +87,8 @@ namespace AlbeTia.Utilities.AppDomainUtils
             String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
 
-            String tool4Revit = Path.Combine(strProductE74, toolName);
-            string path = Path.Combine(strApplicationData, tool4Revit);
+            String relativeFolder = Path.Combine(strProductE74, toolName);
+            string path = Path.Combine(strApplicationData, relativeFolder);
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(path))
             {
                 InputOutputUtilities.CreateDirectory(path);
@@ -103,8 +103,8 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetApplicationDataAndToolFolder(String t4rName, String toolWithVersionName)
         {
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String tool4Revit = Path.Combine(t4rName, toolWithVersionName);
-            return Path.Combine(strApplicationData, tool4Revit);
+            String relativeFolder = Path.Combine(t4rName, toolWithVersionName);
+            return Path.Combine(strApplicationData, relativeFolder);
 
         }
 
