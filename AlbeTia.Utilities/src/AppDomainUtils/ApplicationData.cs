@@ -44,8 +44,8 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetApplicationDataAndToolFolder()
         {
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String strProductE74Default       = (Properties.Resources.ApplicationData_ProductE74);
-            String strSubProductE74Default    = (Properties.Resources.ApplicationData_SubProductE74);
+            String strProductE74Default       = Properties.Resources.ApplicationData_ProductE74;
+            String strSubProductE74Default    = Properties.Resources.ApplicationData_SubProductE74;
 
             String strProductE74       = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
             String strSubProductE74    = ConfigAppDomain.GetValue("ApplicationData_SubProductE74", strSubProductE74Default);
@@ -84,7 +84,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetApplicationDataAndToolFolder(String toolName, bool createIfNotExist = false)
         {
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
+            String strProductE74Default = Properties.Resources.ApplicationData_ProductE74;
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
 
             String relativeFolder = Path.Combine(strProductE74, toolName);
@@ -111,7 +111,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetApplicationData()
         {
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
+            String strProductE74Default = Properties.Resources.ApplicationData_ProductE74;
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
 
             return Path.Combine(strApplicationData, strProductE74);
@@ -126,8 +126,8 @@ namespace AlbeTia.Utilities.AppDomainUtils
             FileName = StringUtils.PrepareFileName(FileName);
 
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String strProductE74Default    = (Properties.Resources.ApplicationData_ProductE74);
-            String strSubProductE74Default = (Properties.Resources.ApplicationData_SubProductE74);
+            String strProductE74Default    = Properties.Resources.ApplicationData_ProductE74;
+            String strSubProductE74Default = Properties.Resources.ApplicationData_SubProductE74;
 
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
             String strSubProductE74 = ConfigAppDomain.GetValue("ApplicationData_SubProductE74", strSubProductE74Default);
@@ -336,7 +336,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
         public static String GetToolNameFolderName()
         {
-            String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
+            String strProductE74Default = Properties.Resources.ApplicationData_ProductE74;
 
             return ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
         }
@@ -374,7 +374,7 @@ namespace AlbeTia.Utilities.AppDomainUtils
         public static String GetFileNameInToolsFolder(String FileName, ApplicationData.FileExistsAction fileExistsAction)
         {
             String strApplicationData = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            String strProductE74Default = (Properties.Resources.ApplicationData_ProductE74);
+            String strProductE74Default = Properties.Resources.ApplicationData_ProductE74;
 
             String strProductE74 = ConfigAppDomain.GetValue("ApplicationData_ProductE74", strProductE74Default);
 
