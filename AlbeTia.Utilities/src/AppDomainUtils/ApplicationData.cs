@@ -803,15 +803,15 @@ namespace AlbeTia.Utilities.AppDomainUtils
 
             displayName = "T4B " + displayName;
 
-            foreach (KeyValuePair<String, String> value in paths)
+            foreach (KeyValuePair<String, String> entry in paths)
             {
-                if (value.Key.Equals(displayName))
+                if (entry.Key.Equals(displayName))
                 {
-                    if (!value.Value.Equals(libraryPath))
+                    if (!entry.Value.Equals(libraryPath))
                     {
                         // Removing from paths while looping over it is safe here only because the
                         // method returns right after, without moving the enumerator again.
-                        paths.Remove(value);
+                        paths.Remove(entry);
                         paths.Add(displayName, libraryPath);
                         application.ControlledApplication.SetLibraryPaths(paths);
                     }
