@@ -7,7 +7,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Classes.Framing.Update
     /// </summary>
     public class EmptyValidator : IOpeningCurveValidator
     {
-        public bool IsCurveValidForFrame(Curve c)
+        public bool IsCurveValidForFrame(Curve curve)
         {
             // Null curves also pass, since the argument is never read.
             return true;
