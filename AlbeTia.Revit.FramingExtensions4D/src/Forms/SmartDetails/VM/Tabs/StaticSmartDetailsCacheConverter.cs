@@ -62,10 +62,10 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
             };
             // Here && binds tighter than ||, so this reads as (work plane based) or (curve based).
             // A symbol whose Family is null matches neither and is dropped.
-            filteredTypes.AddRange(allValidTypes.Where(fs => fs.Elem is FamilySymbol fsd 
-                                                             && fsd.Family?.FamilyPlacementType == FamilyPlacementType.WorkPlaneBased
-                                                             || fs.Elem is FamilySymbol fsf 
-                                                             && fsf.Family?.FamilyPlacementType == FamilyPlacementType.CurveBased));
+            filteredTypes.AddRange(allValidTypes.Where(fs => fs.Elem is FamilySymbol pointSymbol 
+                                                             && pointSymbol.Family?.FamilyPlacementType == FamilyPlacementType.WorkPlaneBased
+                                                             || fs.Elem is FamilySymbol lineSymbol 
+                                                             && lineSymbol.Family?.FamilyPlacementType == FamilyPlacementType.CurveBased));
             return filteredTypes;
         }
 
@@ -79,8 +79,8 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
                 DetailSettings.doc, selectedCategory.ToBuiltinCategories(), true);
             
             // Unlike GetValidTypes, this lambda does not guard Family against null.
-            Func<ElementAndIdAndName, bool> filterFunction = fs => fs.Elem is FamilySymbol ffd
-                                                                   && ffd.Family.FamilyPlacementType == FamilyPlacementType.WorkPlaneBased;
+            Func<ElementAndIdAndName, bool> filterFunction = fs => fs.Elem is FamilySymbol familySymbol
+                                                                   && familySymbol.Family.FamilyPlacementType == FamilyPlacementType.WorkPlaneBased;
             // Fabrication ductwork accepts every cached element, family symbol or not.
             if (selectedCategory == SelectCategory.FabricationDuctwork)
             {
@@ -92,7 +92,7 @@ namespace AlbeTia.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs
             // supported fitting part type.
             if (selectedCategory.IsFitting())
             {
-                filterFunction = fs => fs.Elem is FamilySymbol ffd && ffd.Family.FamilyPlacementType == FamilyPlacementType.OneLevelBased && SmartDetailSupportedCategories.IsValidFittingPartType(PartTypeUtils.GetPartType(ffd));
+                filterFunction = fs => fs.Elem is FamilySymbol familySymbol && familySymbol.Family.FamilyPlacementType == FamilyPlacementType.OneLevelBased && SmartDetailSupportedCategories.IsValidFittingPartType(PartTypeUtils.GetPartType(familySymbol));
             }
 
             // As in GetValidTypes, the "none" entry always comes first.
