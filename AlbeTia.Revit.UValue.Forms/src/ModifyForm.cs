@@ -71,14 +71,14 @@ namespace AlbeTia.Revit.UValue.Forms
             // Windows and doors are left out of the category choice.
             List<long> excludedCategories = new List<long>(new long[] { (long)BuiltInCategory.OST_Windows, (long)BuiltInCategory.OST_Doors });
 
-            SelectCategoryInh cat = new SelectCategoryInh(uiApp);
-            cat.ExcludeCategories = excludedCategories;
+            SelectCategoryInh selectCategory = new SelectCategoryInh(uiApp);
+            selectCategory.ExcludeCategories = excludedCategories;
 
-            UValueElementInfoControler ec = new UValueElementInfoControler();
+            UValueElementInfoControler elementInfoControler = new UValueElementInfoControler();
 
             // Init returns false when there is nothing to list. The dialog is then not shown and
             // Cancel is returned.
-            if (this.elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, cat, ec, false, true, false) == false)
+            if (this.elementBrowser2.Init(uiApp, allDocuments, elements, selectedElements, selectCategory, elementInfoControler, false, true, false) == false)
             {
                 // No data to show
                 return DialogResult.Cancel;
