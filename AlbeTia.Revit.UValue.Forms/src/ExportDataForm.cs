@@ -275,7 +275,7 @@ namespace AlbeTia.Revit.UValue.Forms
                 elementBrowser2.bidBrowser != null && elementBrowser2.bidBrowser.dataGridView != null
                 && elementBrowser2.bidBrowser.dataGridView.Rows.Count > 0)
             {
-                foreach (DataGridViewRow dr in elementBrowser2.bidBrowser.DataGridView.Rows)
+                foreach (DataGridViewRow dataGridViewRow in elementBrowser2.bidBrowser.DataGridView.Rows)
                 {
                     if (elementBrowser2.bidBrowser.dataGridView.Columns.Contains("AGAElementHid"))
                     {
@@ -284,9 +284,9 @@ namespace AlbeTia.Revit.UValue.Forms
                         // A row counts as present in the model only when category, family and type
                         // all match case-insensitively and all three are non-empty. For example,
                         // "Walls"/"Basic Wall"/"Generic" matches "walls"/"basic wall"/"GENERIC".
-                        if (dr.Cells["AGAElementHid"].Value is ElementInfoCS)
+                        if (dataGridViewRow.Cells["AGAElementHid"].Value is ElementInfoCS)
                         {
-                            ElementInfoCS eInfo = dr.Cells["AGAElementHid"].Value as ElementInfoCS;
+                            ElementInfoCS eInfo = dataGridViewRow.Cells["AGAElementHid"].Value as ElementInfoCS;
 
                             if (eInfo != null && !string.IsNullOrEmpty(eInfo.Category) && !string.IsNullOrEmpty(eInfo.Family) && !string.IsNullOrEmpty(eInfo.Type))
                             {
@@ -307,13 +307,13 @@ namespace AlbeTia.Revit.UValue.Forms
 
                         if (isElementInCurrentModel)
                         {
-                            foreach (DataGridViewCell c in dr.Cells)
+                            foreach (DataGridViewCell dataGridViewCell in dataGridViewRow.Cells)
                             {
                                 //If the fields are not already in group fields
-                                if (!elementBrowser2.bidBrowser.GroupFields.Contains(c.OwningColumn.Name))
+                                if (!elementBrowser2.bidBrowser.GroupFields.Contains(dataGridViewCell.OwningColumn.Name))
                                 {
                                     // Bez obzira na ime kolone boja
-                                    c.Style.BackColor = System.Drawing.Color.FromArgb(255, 220, 231, 163);//0xdcE7a3)
+                                    dataGridViewCell.Style.BackColor = System.Drawing.Color.FromArgb(255, 220, 231, 163);//0xdcE7a3)
                                 }
                             }
                             // Matched rows skip the unchecking below, so only rows found in the
@@ -327,7 +327,7 @@ namespace AlbeTia.Revit.UValue.Forms
                             // Rows with no match in the model have the column captioned
                             // "globalCaptionSelected" cleared. Any error here is ignored.
                             if (elementBrowser2.bidBrowser.dataGridView.Columns.Contains(Ac.Mui.Localization.GetString("globalCaptionSelected")))
-                               dr.Cells[Ac.Mui.Localization.GetString("globalCaptionSelected")].Value = false;
+                               dataGridViewRow.Cells[Ac.Mui.Localization.GetString("globalCaptionSelected")].Value = false;
                         }
                         catch (System.Exception)
                         {
