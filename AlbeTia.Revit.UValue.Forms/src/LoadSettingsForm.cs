@@ -66,10 +66,8 @@ namespace AlbeTia.Revit.UValue.Forms
             if (saveSettings == null)
             {
                 // The default is the "Metric" subfolder of the installed library location.
-                string country = "Metric";
-
                 //izvuce se lib location
-                string location = Path.Combine(Revit.Extentions.Utilities.LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent?.LibraryLocation),country);
+                string location = Path.Combine(Revit.Extentions.Utilities.LibraryUtilities.GetInstalledLibraryLocation(CurrentComponent.InstalledComponent?.LibraryLocation),"Metric");
 
                 // The default is written back so that the next opening reads it instead of
                 // rebuilding it.
@@ -141,11 +139,9 @@ namespace AlbeTia.Revit.UValue.Forms
             }
             else
             {
-                var location = textBoxDirectoryPath.Text;
-
                 // Store the settings (changes data in the memory)
                 // overwrite the last data
-                saveSettings = new DataLoadConfigurationFields(location);
+                saveSettings = new DataLoadConfigurationFields(textBoxDirectoryPath.Text);
 
                 // Save memory data to disk
                 try
