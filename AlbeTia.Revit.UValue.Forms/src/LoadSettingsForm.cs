@@ -74,7 +74,7 @@ namespace AlbeTia.Revit.UValue.Forms
                 saveSettings = new DataLoadConfigurationFields( location);
                 try
                 {
-                    AlbeTia.Utilities.AppDomainUtils.ApplicationData.SerializeXml(saveSettings, "MaterialsDataLoadConfiguration.xml");
+                    AppDomainUtils.ApplicationData.SerializeXml(saveSettings, "MaterialsDataLoadConfiguration.xml");
                 }
                 catch (Exception ex)
                 {
@@ -147,7 +147,7 @@ namespace AlbeTia.Revit.UValue.Forms
                 try
                 {
                     // The settings file is replaced with just this path.
-                    AlbeTia.Utilities.AppDomainUtils.ApplicationData.SerializeXml(saveSettings, "MaterialsDataLoadConfiguration.xml");
+                    AppDomainUtils.ApplicationData.SerializeXml(saveSettings, "MaterialsDataLoadConfiguration.xml");
                     DialogResult = DialogResult.OK;
                 }
                 catch (Exception exp)
